@@ -29,7 +29,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		DiamondScript.DiamondCounter = diamondState;
 		
-		ypos2 = 410f;
+		ypos2 = 410;
 		
 		// With multi-touch off, Unity reports only one touch. Swipe handling can then read a
 		// single touch.

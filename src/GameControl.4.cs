@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using P31RestKit;
-using Facebook.MiniJSON;
 public partial class GameControl : MonoBehaviour
 {
 #region splash and intro

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Soomla.Store;
-using Prime31;
 
 public partial class GameControl : MonoBehaviour {
 		

@@ -1,0 +1,12 @@
+// Stand-in for the Admofi ads plug-in: prints one line per call, shows no ad.
+using UnityEngine;
+
+public enum AdmofiAdPlacement { TopCenter, BottomCenter }
+
+public static class AdmofiAndroid
+{
+	public static void createBanner(string adUnitId, AdmofiAdPlacement placement)
+	{
+		EngineHost.Print("[ads] banner created at " + placement);
+	}
+}

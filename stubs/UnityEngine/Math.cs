@@ -1,0 +1,352 @@
+// Stand-in for the Unity 4 engine (UnityEngine): a plain console replacement, no real Unity here.
+// This file: value types (vectors, quaternion, colour, rect, matrix, touch), enums, Mathf and Random.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	public struct Vector2
+	{
+		public float x, y;
+
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+
+		public static Vector2 zero { get { return new Vector2(0, 0); } }
+		public static Vector2 one { get { return new Vector2(1, 1); } }
+		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
+
+		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
+		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
+		public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
+		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
+		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
+		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
+		public static bool operator ==(Vector2 a, Vector2 b) { float dx = a.x - b.x, dy = a.y - b.y; return dx * dx + dy * dy < 1e-10f; }
+		public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
+		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
+		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
+
+		public override bool Equals(object o)
+		{
+			return o is Vector2 v && x.Equals(v.x) && y.Equals(v.y);
+		}
+
+		public override int GetHashCode()
+		{
+			return x.GetHashCode() ^ (y.GetHashCode() << 2);
+		}
+
+		public override string ToString()
+		{
+			return "(" + Mathf.F1(x) + ", " + Mathf.F1(y) + ")";
+		}
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public Vector3(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+			z = 0;
+		}
+
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
+		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
+		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
+		public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
+		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
+		public static Vector3 down { get { return new Vector3(0, -1, 0); } }
+		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
+		public static Vector3 back { get { return new Vector3(0, 0, -1); } }
+
+		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
+		public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
+
+		public Vector3 normalized
+		{
+			get
+			{
+				float m = magnitude;
+				return m > 1e-5f ? this / m : zero;
+			}
+		}
+
+		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
+		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
+
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			return a + (b - a) * t;
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
+		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
+		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
+		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
+		// Unity's == is approximate; Equals (used by List.Remove/IndexOf) is exact.
+		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
+		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
+
+		public override bool Equals(object o)
+		{
+			return o is Vector3 v && x.Equals(v.x) && y.Equals(v.y) && z.Equals(v.z);
+		}
+
+		public override int GetHashCode()
+		{
+			return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
+		}
+
+		public override string ToString()
+		{
+			return "(" + Mathf.F1(x) + ", " + Mathf.F1(y) + ", " + Mathf.F1(z) + ")";
+		}
+	}
+
+	public struct Quaternion
+	{
+		public float x, y, z, w;
+
+		public Quaternion(float x, float y, float z, float w)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+			this.w = w;
+		}
+
+		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+		// Unity rotates about Z, then X, then Y: q = qy * qx * qz.
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			double d = Math.PI / 360.0;
+			Quaternion qx = new Quaternion((float)Math.Sin(x * d), 0, 0, (float)Math.Cos(x * d));
+			Quaternion qy = new Quaternion(0, (float)Math.Sin(y * d), 0, (float)Math.Cos(y * d));
+			Quaternion qz = new Quaternion(0, 0, (float)Math.Sin(z * d), (float)Math.Cos(z * d));
+			return qy * qx * qz;
+		}
+
+		public static Quaternion Euler(Vector3 e)
+		{
+			return Euler(e.x, e.y, e.z);
+		}
+
+		public static Quaternion Inverse(Quaternion q)
+		{
+			return new Quaternion(-q.x, -q.y, -q.z, q.w);
+		}
+
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float m12 = 2 * (y * z - w * x);
+				double ex, ey, ez;
+				if (Math.Abs(m12) > 0.99999f)
+				{
+					ex = Math.Asin(-Math.Max(-1f, Math.Min(1f, m12)));
+					ey = Math.Atan2(-2 * (x * z - w * y), 1 - 2 * (y * y + z * z));
+					ez = 0;
+				}
+				else
+				{
+					ex = Math.Asin(-m12);
+					ey = Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
+					ez = Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+				}
+				return new Vector3(Deg(ex), Deg(ey), Deg(ez));
+			}
+			set { this = Euler(value.x, value.y, value.z); }
+		}
+
+		static float Deg(double rad)
+		{
+			double d = rad * 180.0 / Math.PI;
+			d %= 360.0;
+			if (d < 0)
+				d += 360.0;
+			return d == 0 ? 0f : (float)d;
+		}
+
+		public static Quaternion operator *(Quaternion a, Quaternion b)
+		{
+			return new Quaternion(
+				a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+				a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
+				a.w * b.z + a.z * b.w + a.x * b.y - a.y * b.x,
+				a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+		}
+
+		public static Vector3 operator *(Quaternion q, Vector3 v)
+		{
+			float x2 = q.x * 2, y2 = q.y * 2, z2 = q.z * 2;
+			float xx = q.x * x2, yy = q.y * y2, zz = q.z * z2;
+			float xy = q.x * y2, xz = q.x * z2, yz = q.y * z2;
+			float wx = q.w * x2, wy = q.w * y2, wz = q.w * z2;
+			return new Vector3(
+				(1 - (yy + zz)) * v.x + (xy - wz) * v.y + (xz + wy) * v.z,
+				(xy + wz) * v.x + (1 - (xx + zz)) * v.y + (yz - wx) * v.z,
+				(xz - wy) * v.x + (yz + wx) * v.y + (1 - (xx + yy)) * v.z);
+		}
+	}
+
+	public struct Color
+	{
+		public float r, g, b, a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public Color(float r, float g, float b) : this(r, g, b, 1)
+		{
+		}
+
+		public static Color white { get { return new Color(1, 1, 1, 1); } }
+		public static Color black { get { return new Color(0, 0, 0, 1); } }
+		public static Color clear { get { return new Color(0, 0, 0, 0); } }
+	}
+
+	public struct Rect
+	{
+		public float x, y, width, height;
+
+		public Rect(float x, float y, float width, float height)
+		{
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
+
+		public float xMin { get { return x; } }
+		public float yMin { get { return y; } }
+		public float xMax { get { return x + width; } }
+		public float yMax { get { return y + height; } }
+
+		public bool Contains(Vector2 p)
+		{
+			return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
+		}
+
+		public override string ToString()
+		{
+			return "(x:" + Mathf.F1(x) + ", y:" + Mathf.F1(y) + ", width:" + Mathf.F1(width) + ", height:" + Mathf.F1(height) + ")";
+		}
+	}
+
+	// Only translation and scale are kept: that is all the GUI stand-in maps points with.
+	public struct Matrix4x4
+	{
+		public Vector3 translation, scale;
+
+		public static Matrix4x4 identity { get { return TRS(Vector3.zero, Quaternion.identity, Vector3.one); } }
+
+		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
+		{
+			Matrix4x4 m;
+			m.translation = pos;
+			m.scale = s;
+			return m;
+		}
+	}
+
+	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+
+	public struct Touch
+	{
+		public int fingerId;
+		public TouchPhase phase;
+		public Vector2 position, deltaPosition;
+
+		public Touch(TouchPhase phase, Vector2 position, Vector2 deltaPosition, int fingerId = 0)
+		{
+			this.phase = phase;
+			this.position = position;
+			this.deltaPosition = deltaPosition;
+			this.fingerId = fingerId;
+		}
+	}
+
+	public enum KeyCode { None, Escape, LeftArrow, RightArrow, UpArrow, DownArrow, Space, Return }
+
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+
+	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public class HideInInspectorAttribute : Attribute
+	{
+	}
+
+	public static class Mathf
+	{
+		public static float PingPong(float t, float length)
+		{
+			t = Repeat(t, length * 2);
+			return length - Math.Abs(t - length);
+		}
+
+		public static float Repeat(float t, float length)
+		{
+			return Clamp(t - (float)Math.Floor(t / length) * length, 0, length);
+		}
+
+		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
+		public static int Min(int a, int b) { return a < b ? a : b; }
+		public static float Min(float a, float b) { return a < b ? a : b; }
+		public static int Max(int a, int b) { return a > b ? a : b; }
+		public static float Max(float a, float b) { return a > b ? a : b; }
+		public static int Abs(int a) { return Math.Abs(a); }
+		public static float Abs(float a) { return Math.Abs(a); }
+		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
+		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
+		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
+		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+		public static float Round(float f) { return (float)Math.Round(f); }
+
+		internal static string F1(float f)
+		{
+			string s = Math.Round((double)f, 1, MidpointRounding.AwayFromZero).ToString("F1", CultureInfo.InvariantCulture);
+			return s == "-0.0" ? "0.0" : s;
+		}
+	}
+
+	// One generator with a fixed seed, so a run repeats.
+	public static class Random
+	{
+		internal static System.Random rng = new System.Random(12345);
+
+		public static float Range(float min, float max)
+		{
+			return min + (float)rng.NextDouble() * (max - min);
+		}
+
+		public static int Range(int min, int max)
+		{
+			return max <= min ? min : rng.Next(min, max);
+		}
+	}
+}
