@@ -346,7 +346,7 @@ public partial class GameControl : MonoBehaviour
 
 	private void Achievement()
     {
-
+		record = achievedanimal;
         GUI.DrawTexture(new Rect(0, 0, 1024, 768), AchievementPanel);
         GUI.Label(new Rect (130, 20, 764 , 222),string.Empty, Achievement_LBL);
 		// Jumps the gallery once, so the last unlocked character is on screen. Each page holds
