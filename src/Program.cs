@@ -286,7 +286,7 @@ public static class Program
 		Box(ray, 0.2f, 0.2f, 0.2f).enabled = false;
 		GameObject beam = Child(ray, "Beam");
 		beam.transform.localScale = new Vector3(1f, 1f, 4f);
-		Box(beam, 1f, 0.2f, 0.05f).enabled = false;
+		Box(beam, 1f, 0.4f, 0.05f).enabled = false;
 		Prefab("Butterfly", typeof(ButterflyScript));
 		EngineHost.BuildingPrefabs = false;
 	}
