@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// On the heart ("Diamond" prefab). Picking it up adds one to the hearts held.
+/// On the heart ("Diamond" prefab). Picking it up adds one to the hearts held and frees its tile.
 /// </summary>
 public class DiamondScript : MonoBehaviour {
 	public static int DiamondCounter;
@@ -11,6 +11,7 @@ public class DiamondScript : MonoBehaviour {
 		if(other.gameObject.name == "Player" && !LaserRay.islasertriggered)
 		{
 			DiamondCounter++;
+			GameControl.SharedInstance.FreeTile(transform.position);
 			Destroy(gameObject);
 		}
 	}

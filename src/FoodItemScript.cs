@@ -15,14 +15,7 @@ public class FoodItemScript : MonoBehaviour {
 			FoodItemCounter++;
 			if(FoodItemCounter == 5)
 				GameControl.SharedInstance.ispufffinished = true;
-			for (int i = 0; i < GameControl.SharedInstance.usedPOSList.Count; i++)
-			{
-				if(transform.position.x == GameControl.SharedInstance.usedPOSList[i].x && transform.position.z == GameControl.SharedInstance.usedPOSList[i].z)
-				{
-					GameControl.SharedInstance.usedPOSList.RemoveAt(i);
-					break;
-				}
-			}
+			GameControl.SharedInstance.FreeTile(transform.position);
 			Destroy(gameObject);
 			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Lick_State;
 		}

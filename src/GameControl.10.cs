@@ -31,4 +31,20 @@ public partial class GameControl : MonoBehaviour {
 			IsButterfly = true;
 		}
 	}
+
+	/// <summary>
+	/// Frees the tile of an item that was picked up, for the generators. Items sit on the tile's
+	/// x and at most a little off its z.
+	/// </summary>
+	public void FreeTile(Vector3 position)
+	{
+		for(int i = 0; i < usedPOSList.Count; i++)
+		{
+			if(usedPOSList[i].x == position.x && Mathf.Abs(usedPOSList[i].z - position.z) < 0.2f)
+			{
+				usedPOSList.RemoveAt(i);
+				return;
+			}
+		}
+	}
 }

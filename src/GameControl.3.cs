@@ -123,6 +123,7 @@ public partial class GameControl : MonoBehaviour
                         Achievementcounter += 1;
                         usedCharacterPOSList.Clear();
                         isStar = false;
+                        usedPOSList.Remove(StarPOS);
                     }
                     else
                     {

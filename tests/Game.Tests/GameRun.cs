@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Globalization;
 
 namespace Game.Tests;
 
@@ -18,13 +19,7 @@ public sealed class GameRun : IDisposable
 	// (time, state, score, hearts, frog, sounds) and the stand-ins' lines.
 	public string[] Play(params string[] commands)
 	{
-		var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Game.dll"))
-		{
-			WorkingDirectory = Folder,
-			RedirectStandardInput = true,
-			RedirectStandardOutput = true,
-		};
-		using var process = Process.Start(start);
+		using var process = Process.Start(Start());
 		var read = process.StandardOutput.ReadToEndAsync();
 		foreach (var command in commands)
 			process.StandardInput.WriteLine(command);
@@ -45,5 +40,65 @@ public sealed class GameRun : IDisposable
 		return steps.ToArray();
 	}
 
-	public void Dispose() => Directory.Delete(Folder, true);
+	ProcessStartInfo Start() => new("dotnet", Path.Combine(AppContext.BaseDirectory, "Game.dll"))
+	{
+		WorkingDirectory = Folder,
+		RedirectStandardInput = true,
+		RedirectStandardOutput = true,
+	};
+
+	Process live;
+
+	// Typed one at a time: what each command printed up to its status line. The stand-ins' lines
+	// of a command come after its status line, so they open the next step.
+	public string Send(string command)
+	{
+		if (live == null)
+		{
+			live = Process.Start(Start());
+			Send(null);
+		}
+		if (command != null)
+			live.StandardInput.WriteLine(command);
+		var text = "";
+		string line;
+		while ((line = live.StandardOutput.ReadLine()) != null)
+		{
+			text += line + "\n";
+			if (line.StartsWith("t="))
+				break;
+		}
+		return text;
+	}
+
+	// Where the shown objects of that name (clones included) are: x and z.
+	public List<(float X, float Z)> Find(string name) => Send("board").Split('\n')
+		.Select(line => line.Trim().Split(' '))
+		.Where(part => part[0] == name || part[0] == name + "(Clone)")
+		.Select(part => (float.Parse(part[1], CultureInfo.InvariantCulture), float.Parse(part[3], CultureInfo.InvariantCulture))).ToList();
+
+	// Taps each shown object of that name in turn, a second a hop; returns the last status.
+	public string TapAll(string name)
+	{
+		var status = "INGAME";
+		for (var found = Find(name); found.Count > 0 && status.Contains("INGAME"); found = Find(name))
+			status = Tap(found[0]);
+		return status;
+	}
+
+	public string Tap((float X, float Z) at)
+	{
+		Send($"tap {at.X} {at.Z}");
+		return Send("wait 1");
+	}
+
+	public void Dispose()
+	{
+		if (live != null)
+		{
+			live.Kill();
+			live.Dispose();
+		}
+		Directory.Delete(Folder, true);
+	}
 }
