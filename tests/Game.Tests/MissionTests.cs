@@ -67,4 +67,81 @@ public class MissionTests
 			Assert.Contains(state, run.Send(button));
 		}
 	}
+
+	[Fact]
+	public void AHeartAppearsFromFiftyAndPickingItUpIsCountedShownAndSaved()
+	{
+		using var run = new GameRun("ForceIntroValue1=1\nscore=49\nbuykey=1\n");
+		var steps = run.Play("wait 5", "click 378 184", "wait 2", "click 845 595", "board", "tap 1.1 0", "wait 1", "board",
+			"tap 1.1 0.8", "wait 1", "screen", "click 50 50", "click 510 514");
+		Assert.DoesNotContain("Diamond(Clone)", steps[5]);
+		Assert.Contains("  Diamond(Clone) 1.1 0.02 0.9\n", steps[8]);
+		Assert.Contains(" hearts=1 ", steps[10]);
+		Assert.Matches("  Texture Textures/Heart \\S+ 110 50 50\n  Texture Textures/FONTS/1 \\S+ 120 30 30\n", steps[11]);
+		Assert.Contains(" MAIN_MENU_STATE ", steps[13]);
+		Assert.Contains("DiamondKey\ti\t1", File.ReadAllText(Path.Combine(run.Folder, "PlayerPrefs.txt")));
+	}
+
+	[Fact]
+	public void AStarAppearsOnTheThirdMission()
+	{
+		using var run = new GameRun("ForceIntroValue1=1\nscore=10\nbuykey=1\nachievementrecord=2\nAchievementKey\ts\tDog(Clone)\n");
+		var steps = run.Play("wait 5", "click 378 184", "wait 2", "click 845 595", "wait 1.5", "board", "wait 1", "board");
+		Assert.DoesNotContain("Star(Clone)", steps[6]);
+		Assert.Contains("  Star(Clone) ", steps[8]);
+		Assert.Contains("  Cat(Clone) ", steps[8]);
+	}
+
+	[Fact]
+	public void AMushroomGivesTheBubbleThatBurstsInsteadOfTheFrog()
+	{
+		using var run = new GameRun("ForceIntroValue1=1\nscore=120\nbuykey=1\n");
+		var steps = run.Play("wait 5", "click 378 184", "wait 2", "click 845 595", "wait 4.8", "board", "wait 0.4", "board",
+			"tap -1.1 -1.6", "wait 1", "wait 1", "board", "wait 5", "tap -2.2 -1.6", "wait 1", "board");
+		Assert.DoesNotContain("Mushroom(Clone)", steps[6]);
+		Assert.Contains("  Mushroom(Clone) -1.1 0.02 -1.4\n", steps[8]);
+		Assert.Contains(" sounds: Arrow(Clone) Mushroom(Clone) PlayerPart7 PlayerPart0\n", steps[10]);
+		Assert.Contains("  PlayerPart7 -1.1 0 -1.4\n", steps[12]);
+		Assert.Contains(" INGAME_STATE score=123 hearts=0 frog=(-2.2, 0, -1.6) sounds: PlayerPart8\n", steps[15]);
+		Assert.Contains("  PlayerPart8 -2.2 0 -1.6\n", steps[16]);
+		Assert.DoesNotContain("PlayerPart4", steps[16]);
+	}
+
+	[Fact]
+	public void TheFirstRescueRunsTheTutorialOnce()
+	{
+		using var run = new GameRun();
+		run.Send("wait 5");
+		run.Send("click 378 184");
+		run.Send("wait 2");
+		Assert.Contains(" FORCE_INTRO_STATE ", run.Send("click 845 595"));
+		run.Send("wait 0.5");
+		Assert.Contains("  Label IntroStyle 245 100 300 200 \"Tap On Any Tile To Move\"\n", run.Send("screen"));
+		Assert.Single(run.Find("WoodIntro"));
+		foreach (var tile in new[] { (0f, 0.8f), (0f, 1.6f), (-1.1f, 1.6f) })
+			run.Tap(tile);
+		Assert.DoesNotContain("Your friends are locked", run.Send("screen"));
+		run.Tap((-1.1f, 0.8f));
+		Assert.Contains("\"Your friends are locked under a Tile.\"", run.Send("screen"));
+		run.Send("wait 4.2");
+		Assert.Contains("  Label IntroStyle 555 350 300 200 \"Tap Here\"\n", run.Send("screen"));
+		Assert.Equal(new[] { (1.1f, -0.8f) }, run.Find("Rabbit"));
+		Assert.Equal(new[] { (1.1f, -0.3f) }, run.Find("ArrowGUI"));
+		run.Tap((1.1f, -0.8f));
+		Assert.Contains("\"Collect the Food Blobs\"", run.Send("screen"));
+		for (int food = 1; food <= 5; food++)
+		{
+			var arrow = run.Find("ArrowGUI")[^1];
+			var carrots = run.Find("Carrot");
+			Assert.Equal(6 - food, carrots.Count);
+			run.Tap(Assert.Single(carrots, carrot => Math.Abs(carrot.X - arrow.X) < 0.01 && Math.Abs(carrot.Z + 0.4 - arrow.Z) < 0.01));
+		}
+		Assert.Contains("\"Great..!!\"", run.Send("screen"));
+		Assert.Contains(" CHARACTER_ACHIEVED_STATE ", run.Send("wait 2"));
+		Assert.Contains("ForceIntroValue1\ti\t1", File.ReadAllText(Path.Combine(run.Folder, "PlayerPrefs.txt")));
+		run.Send("wait 2");
+		run.Send("click 845 595");
+		run.Send("wait 2");
+		Assert.Contains(" INGAME_STATE ", run.Send("click 845 595"));
+	}
 }
