@@ -19,17 +19,9 @@ namespace UnityEngine
 			set { go.name = value; }
 		}
 
-		public string tag
-		{
-			get { return go.tag; }
-			set { go.tag = value; }
-		}
-
 		public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
 		public AudioSource audio { get { return go.GetComponent<AudioSource>(); } }
 		public Renderer renderer { get { return go.GetComponent<Renderer>(); } }
-		public Collider collider { get { return go.GetComponent<Collider>(); } }
 
 		// Called on a fresh member-wise copy made by Instantiate.
 		internal virtual void ResetCopy()
@@ -76,12 +68,6 @@ namespace UnityEngine
 			set { localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
 		public Transform parent
 		{
 			get { return parentT; }
@@ -102,16 +88,7 @@ namespace UnityEngine
 			rotation = wr;
 		}
 
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
-
-		public Transform Find(string childName)
-		{
-			foreach (Transform t in children)
-				if (t.name == childName)
-					return t;
-			return null;
-		}
 
 		public void Rotate(float x, float y, float z)
 		{
@@ -187,7 +164,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
 
 		internal virtual bool GetBox(out Vector3 min, out Vector3 max)
 		{
@@ -221,7 +197,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool mute { get; set; }
-		public AudioClip clip { get; set; }
 		public bool isPlaying { get; private set; }
 
 		public void Play()
@@ -232,11 +207,6 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip oneShot)
 		{
 			Report();
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
 		}
 
 		// A muted source plays silently; a disabled one or one on an inactive object does not play.

@@ -19,7 +19,6 @@ namespace UnityEngine
 		public static List<string> Sounds { get; } = new List<string>();
 		public static List<string> Output { get; } = new List<string>();
 		public static List<GUIEntry> GuiEntries { get; } = new List<GUIEntry>();
-		public static List<Action> FrameHooks { get; } = new List<Action>();
 		// A click for GUI.Button, in screen pixels from the top-left; cleared at the end of the frame.
 		public static Vector2? PendingClick { get; set; }
 
@@ -47,11 +46,6 @@ namespace UnityEngine
 		public static void RegisterPrefab(string path, Object asset)
 		{
 			Resources.registered[path] = asset;
-		}
-
-		public static void ResetRandom(int seed)
-		{
-			Random.rng = new System.Random(seed);
 		}
 
 		// Input for the next frame. Positions are in screen pixels with y from the bottom, as Unity's.
@@ -101,8 +95,6 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Behaviours(snapshot))
 				if (mb.started && mb.enabled && Live(mb))
 					Send(mb, "Update");
-			foreach (Action hook in FrameHooks.ToArray())
-				hook();
 			RunInvokes();
 			RunTriggers();
 			GuiEntries.Clear();

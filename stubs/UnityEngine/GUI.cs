@@ -32,10 +32,6 @@ namespace UnityEngine
 		public FontStyle fontStyle;
 		public Font font;
 
-		public GUIStyle()
-		{
-		}
-
 		public GUIStyle(string name)
 		{
 			this.name = name;
@@ -63,7 +59,6 @@ namespace UnityEngine
 
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
 		public static Color color { get; set; } = Color.white;
-		public static int depth { get; set; }
 
 		internal static void BeginPass()
 		{
@@ -99,11 +94,6 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image)
 		{
 			Record("Texture", NameOf(image), "", position);
-		}
-
-		public static void Label(Rect position, string text)
-		{
-			Record("Label", "", text, position);
 		}
 
 		public static void Label(Rect position, Texture image)

@@ -16,10 +16,8 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
-		public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
 		public static int touchCount { get { return touchList.Length; } }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
-		public static Touch GetTouch(int index) { return touchList[index]; }
 
 		// Drops what lasts one frame only.
 		internal static void EndFrame()

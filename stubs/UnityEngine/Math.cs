@@ -16,19 +16,10 @@ namespace UnityEngine
 		}
 
 		public static Vector2 zero { get { return new Vector2(0, 0); } }
-		public static Vector2 one { get { return new Vector2(1, 1); } }
-		public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 
 		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-		public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
-		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
 		public static bool operator ==(Vector2 a, Vector2 b) { float dx = a.x - b.x, dy = a.y - b.y; return dx * dx + dy * dy < 1e-10f; }
 		public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 
 		public override bool Equals(object o)
 		{
@@ -57,49 +48,19 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3(float x, float y)
-		{
-			this.x = x;
-			this.y = y;
-			z = 0;
-		}
-
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 		public static Vector3 left { get { return new Vector3(-1, 0, 0); } }
-		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 		public static Vector3 down { get { return new Vector3(0, -1, 0); } }
 		public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 		public static Vector3 back { get { return new Vector3(0, 0, -1); } }
 
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
-		public float magnitude { get { return (float)Math.Sqrt(sqrMagnitude); } }
-
-		public Vector3 normalized
-		{
-			get
-			{
-				float m = magnitude;
-				return m > 1e-5f ? this / m : zero;
-			}
-		}
-
-		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
-
-		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			return a + (b - a) * t;
-		}
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 		// Unity's == is approximate; Equals (used by List.Remove/IndexOf) is exact.
 		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
 		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
@@ -144,46 +105,9 @@ namespace UnityEngine
 			return qy * qx * qz;
 		}
 
-		public static Quaternion Euler(Vector3 e)
-		{
-			return Euler(e.x, e.y, e.z);
-		}
-
 		public static Quaternion Inverse(Quaternion q)
 		{
 			return new Quaternion(-q.x, -q.y, -q.z, q.w);
-		}
-
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				float m12 = 2 * (y * z - w * x);
-				double ex, ey, ez;
-				if (Math.Abs(m12) > 0.99999f)
-				{
-					ex = Math.Asin(-Math.Max(-1f, Math.Min(1f, m12)));
-					ey = Math.Atan2(-2 * (x * z - w * y), 1 - 2 * (y * y + z * z));
-					ez = 0;
-				}
-				else
-				{
-					ex = Math.Asin(-m12);
-					ey = Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
-					ez = Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
-				}
-				return new Vector3(Deg(ex), Deg(ey), Deg(ez));
-			}
-			set { this = Euler(value.x, value.y, value.z); }
-		}
-
-		static float Deg(double rad)
-		{
-			double d = rad * 180.0 / Math.PI;
-			d %= 360.0;
-			if (d < 0)
-				d += 360.0;
-			return d == 0 ? 0f : (float)d;
 		}
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
@@ -220,13 +144,8 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public Color(float r, float g, float b) : this(r, g, b, 1)
-		{
-		}
-
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
 		public static Color black { get { return new Color(0, 0, 0, 1); } }
-		public static Color clear { get { return new Color(0, 0, 0, 0); } }
 	}
 
 	public struct Rect
@@ -277,24 +196,15 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position, deltaPosition;
-
-		public Touch(TouchPhase phase, Vector2 position, Vector2 deltaPosition, int fingerId = 0)
-		{
-			this.phase = phase;
-			this.position = position;
-			this.deltaPosition = deltaPosition;
-			this.fingerId = fingerId;
-		}
 	}
 
-	public enum KeyCode { None, Escape, LeftArrow, RightArrow, UpArrow, DownArrow, Space, Return }
+	public enum KeyCode { Escape, LeftArrow }
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperLeft, MiddleCenter }
 
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+	public enum FontStyle { Normal, Bold }
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public class HideInInspectorAttribute : Attribute
@@ -316,16 +226,9 @@ namespace UnityEngine
 
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static int Min(int a, int b) { return a < b ? a : b; }
-		public static float Min(float a, float b) { return a < b ? a : b; }
-		public static int Max(int a, int b) { return a > b ? a : b; }
-		public static float Max(float a, float b) { return a > b ? a : b; }
-		public static int Abs(int a) { return Math.Abs(a); }
 		public static float Abs(float a) { return Math.Abs(a); }
-		public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-		public static float Round(float f) { return (float)Math.Round(f); }
 
 		internal static string F1(float f)
 		{

@@ -1,4 +1,4 @@
-// Engine stand-in: PlayerPrefs (file PlayerPrefs.txt), Resources, Physics ray casts, Debug.
+// Engine stand-in: PlayerPrefs (file PlayerPrefs.txt), Resources, Physics ray casts.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -106,18 +106,6 @@ namespace UnityEngine
 			Values[key] = value ?? "";
 			Save();
 		}
-
-		public static void DeleteKey(string key)
-		{
-			Values.Remove(key);
-			Save();
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
-		}
 	}
 
 	public static class Resources
@@ -160,7 +148,6 @@ namespace UnityEngine
 		public Collider collider;
 		public Vector3 point;
 		public float distance;
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
 	public static class Physics
@@ -183,14 +170,6 @@ namespace UnityEngine
 				}
 			}
 			return hit.collider != null;
-		}
-	}
-
-	public static class Debug
-	{
-		public static void Log(object message)
-		{
-			EngineHost.Print(message == null ? "Null" : message.ToString());
 		}
 	}
 }

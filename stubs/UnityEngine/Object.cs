@@ -252,14 +252,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components)
-				if (type.IsInstanceOfType(c) && !c.destroyed)
-					return c;
-			return null;
-		}
-
 		public T AddComponent<T>() where T : Component
 		{
 			return (T)AddComponent(typeof(T));
@@ -279,8 +271,6 @@ namespace UnityEngine
 		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
 
 		public static GameObject Find(string name)
 		{
