@@ -197,11 +197,10 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool mute { get; set; }
-		public bool isPlaying { get; private set; }
 
 		public void Play()
 		{
-			isPlaying = Report();
+			Report();
 		}
 
 		public void PlayOneShot(AudioClip oneShot)
@@ -210,13 +209,10 @@ namespace UnityEngine
 		}
 
 		// A muted source plays silently; a disabled one or one on an inactive object does not play.
-		bool Report()
+		void Report()
 		{
-			if (!Alive || !enabled || !go.activeInHierarchy)
-				return false;
-			if (!mute)
+			if (Alive && enabled && go.activeInHierarchy && !mute)
 				EngineHost.Sounds.Add(go.name);
-			return true;
 		}
 	}
 

@@ -53,14 +53,12 @@ namespace UnityEngine
 		{
 			Input.mousePosition = new Vector3(mousePos.x, mousePos.y, 0);
 			Input.mouseDown = true;
-			Input.mouseHeld = true;
 			PendingClick = new Vector2(mousePos.x, Screen.height - mousePos.y);
 		}
 
 		public static void Release()
 		{
 			Input.mouseUp = true;
-			Input.mouseHeld = false;
 		}
 
 		public static void KeyDown(KeyCode key)

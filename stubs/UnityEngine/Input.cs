@@ -5,7 +5,7 @@ namespace UnityEngine
 {
 	public static class Input
 	{
-		internal static bool mouseDown, mouseUp, mouseHeld;
+		internal static bool mouseDown, mouseUp;
 		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		internal static Touch[] touchList = new Touch[0];
 

@@ -146,8 +146,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
 	}
 
 	public static class Physics
@@ -165,8 +163,6 @@ namespace UnityEngine
 				{
 					best = max.y;
 					hit.collider = c;
-					hit.point = new Vector3(o.x, max.y, o.z);
-					hit.distance = o.y - max.y;
 				}
 			}
 			return hit.collider != null;
