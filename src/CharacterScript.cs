@@ -6,6 +6,7 @@ using System.Collections.Generic;
 /// a friend, unless another friend's food is still out: the friend turns up, CheckAchievement
 /// tells whether it is this mission's, and its five foods appear. When its feeding is over
 /// (isdelete), the food flag is cleared, and a completed mission takes its friends off the board.
+/// At game over every friend leaves the board.
 /// </summary>
 public class CharacterScript : MonoBehaviour {
 	public static List<GameObject> raycastobj = new List<GameObject>();
@@ -21,6 +22,11 @@ public class CharacterScript : MonoBehaviour {
 
 	void Update()
 	{
+		if(GameControl.SharedInstance.isGameOver)
+		{
+			friends.Remove(gameObject);
+			Destroy(gameObject);
+		}
 		if(GameControl.isdelete && gameObject.name == nameOfObject)
 		{
 			GameControl.isdelete = false;
@@ -42,7 +48,6 @@ public class CharacterScript : MonoBehaviour {
 			raycastobj.Add(gameObject);
 			nameOfObject = gameObject.name;
 			CharacterPosition = transform.position;
-			GameControl.SharedInstance.isDrawIntro = true;
 			GameControl.SharedInstance.CheckAchievement();
 			for(int i = 0; i < 25; i++)
 			{

@@ -3,10 +3,16 @@ using UnityEngine;
 /// <summary>
 /// On the food prefabs. Eating one counts it, frees its tile and plays the lick. The fifth food
 /// finishes the feeding, which GameControl waits for (ispufffinished) before it shows the rescued
-/// friend.
+/// friend. Foods left at game over leave the board.
 /// </summary>
 public class FoodItemScript : MonoBehaviour {
 	public static int FoodItemCounter;
+
+	void Update()
+	{
+		if(GameControl.SharedInstance.isGameOver)
+			Destroy(gameObject);
+	}
 
 	void OnTriggerEnter(Collider other)
 	{

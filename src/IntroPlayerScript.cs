@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// On the frog ("Player"), enabled only for the first-time tutorial. The fourth tile the frog
-/// lands on sets jump4, which brings the rabbit.
+/// lands on sets jump4, which brings the rabbit. The first landing after the frog has left the
+/// revealed rabbit (trggrExit1) ends the "Tap Here" steps (isDrawIntro).
 /// </summary>
 public class IntroPlayerScript : MonoBehaviour {
 	int hops;
@@ -14,6 +15,8 @@ public class IntroPlayerScript : MonoBehaviour {
 			hops++;
 			if(hops == 4)
 				IntroObstacleScript.jump4 = true;
+			if(CharacterScript.trggrExit1)
+				GameControl.SharedInstance.isDrawIntro = true;
 		}
 	}
 }

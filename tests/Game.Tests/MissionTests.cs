@@ -69,17 +69,21 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void AHeartAppearsFromFiftyAndPickingItUpIsCountedShownAndSaved()
+	public void AHeartAppearsFromFiftyIsCountedShownAndKeptAndARetryStartsOnAnEmptyBoard()
 	{
 		using var run = new GameRun("ForceIntroValue1=1\nscore=49\nbuykey=1\n");
 		var steps = run.Play("wait 5", "click 378 184", "wait 2", "click 845 595", "board", "tap 1.1 0", "wait 1", "board",
-			"tap 1.1 0.8", "wait 1", "screen", "click 50 50", "click 510 514");
+			"tap 1.1 0.8", "wait 1", "screen", "tap -1.1 0.8", "wait 1", "board", "wait 15", "click 328 609", "wait 2",
+			"click 845 595", "wait 1", "board");
 		Assert.DoesNotContain("Diamond(Clone)", steps[5]);
 		Assert.Contains("  Diamond(Clone) 1.1 0.02 0.9\n", steps[8]);
 		Assert.Contains(" hearts=1 ", steps[10]);
 		Assert.Matches("  Texture Textures/Heart \\S+ 110 50 50\n  Texture Textures/FONTS/1 \\S+ 120 30 30\n", steps[11]);
-		Assert.Contains(" MAIN_MENU_STATE ", steps[13]);
-		Assert.Contains("DiamondKey\ti\t1", File.ReadAllText(Path.Combine(run.Folder, "PlayerPrefs.txt")));
+		Assert.Contains("  Carrot(Clone) ", steps[14]);
+		Assert.Contains(" GAMEOVER_STATE ", steps[15]);
+		Assert.Contains(" INGAME_STATE score=0 ", steps[20]);
+		Assert.DoesNotMatch("Rabbit|Carrot", steps[20]);
+		Assert.Contains(" hearts=1 ", run.Play("wait 5")[^1]);
 	}
 
 	[Fact]
@@ -128,10 +132,13 @@ public class MissionTests
 		Assert.Equal(new[] { (1.1f, -0.8f) }, run.Find("Rabbit"));
 		Assert.Equal(new[] { (1.1f, -0.3f) }, run.Find("ArrowGUI"));
 		run.Tap((1.1f, -0.8f));
+		Assert.Contains("  Label IntroStyle 415 350 300 200 \"Tap Here\"\n", run.Send("screen"));
+		Assert.Equal(new[] { (0f, -0.3f) }, run.Find("ArrowGUI"));
+		run.Tap((0f, -0.8f));
 		Assert.Contains("\"Collect the Food Blobs\"", run.Send("screen"));
 		for (int food = 1; food <= 5; food++)
 		{
-			var arrow = run.Find("ArrowGUI")[^1];
+			var arrow = Assert.Single(run.Find("ArrowGUI"));
 			var carrots = run.Find("Carrot");
 			Assert.Equal(6 - food, carrots.Count);
 			run.Tap(Assert.Single(carrots, carrot => Math.Abs(carrot.X - arrow.X) < 0.01 && Math.Abs(carrot.Z + 0.4 - arrow.Z) < 0.01));
