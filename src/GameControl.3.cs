@@ -45,8 +45,8 @@ public partial class GameControl : MonoBehaviour
             cutSceneFunction();
             if (isInterruptIntro == true)
             {
-                // A timeScale of 0 freezes the intro while the pause overlay is shown. Resume must
-                // restore it to 1, or the game stays frozen.
+                // A timeScale of 0 freezes the intro while the pause overlay is shown. Resume
+                // restores it to 1, and so does the menu when the help is left.
                 Time.timeScale = 0;
 
                 GUI.DrawTexture(new Rect(0, 0, 1024, 768), Black_BackGround);
@@ -68,6 +68,8 @@ public partial class GameControl : MonoBehaviour
 		case Gamestates.MAIN_MENU_STATE :
             isInGame = false;
             iskilled = false;
+            isInterruptIntro = false;
+            Time.timeScale = 1;
             Player1.SetActive(true);
             MaincubeUI.gameObject.GetComponent<MeshRenderer>().enabled = true; 
             UIFrogJump();            

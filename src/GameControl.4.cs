@@ -281,8 +281,8 @@ public void DrawIntro()
 				}
 			
 				// When the count reaches the stored record, the game over sound plays once,
-				// because the state change stops the check from matching again.
-				if(counter10==@record)
+				// because the state check stops it from matching again.
+				if(counter10==@record && buttonclicked != Gamestates.GAMEOVER_STATE)
 				{
 					// The sound plays only when isSoundON is false.
 					if(!isSoundON){GameOverSound.GetComponent<AudioSource>().audio.Play();}
@@ -342,6 +342,8 @@ public void DrawIntro()
 		 {
 					if(buttonclicked == Gamestates.INTRO_STATE)
 					{
+							if(windowNos == 8)
+								CloseScene8();
 							loopOnceMenu = false ;
 							buttonclicked = Gamestates.MAIN_MENU_STATE;  
 					}

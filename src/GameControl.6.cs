@@ -286,18 +286,7 @@ public partial class GameControl : MonoBehaviour {
 			GUI.DrawTexture(new Rect(0,0,1024,768),Intro_Frame3);
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				print ("Cross1");
-				// Screen 8 brings up extra scene objects, so closing it must stop the manager's
-				// pending invokes and hide those renderers before returning to the menu. Otherwise
-				// they would stay visible over the menu.
-				GameObject.Find("LeanTween").GetComponent<LeanTweenManager>().CancelInvoke();
-				GameObject.Find("RabbitGUI").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("RabbitGUI").GetComponent<SpritePlay>().enabled= false;
-				GameObject.Find("BlueTile").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("CarrotGUI1").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("CarrotGUI2").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("CarrotGUI3").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("CarrotGUI4").GetComponent<MeshRenderer>().enabled = false;
-				GameObject.Find("CarrotGUI5").GetComponent<MeshRenderer>().enabled = false;
+				CloseScene8();
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
 				buttonclicked=Gamestates.MAIN_MENU_STATE;
@@ -453,6 +442,23 @@ public partial class GameControl : MonoBehaviour {
 		default:
 			break;
 		}
+	}
+
+	/// <summary>
+	/// Screen 8 brings up extra scene objects, so closing it must stop the manager's
+	/// pending invokes and hide those renderers before returning to the menu. Otherwise
+	/// they would stay visible over the menu.
+	/// </summary>
+	void CloseScene8() {
+		GameObject.Find("LeanTween").GetComponent<LeanTweenManager>().CancelInvoke();
+		GameObject.Find("RabbitGUI").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("RabbitGUI").GetComponent<SpritePlay>().enabled= false;
+		GameObject.Find("BlueTile").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("CarrotGUI1").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("CarrotGUI2").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("CarrotGUI3").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("CarrotGUI4").GetComponent<MeshRenderer>().enabled = false;
+		GameObject.Find("CarrotGUI5").GetComponent<MeshRenderer>().enabled = false;
 	}
 
 	/// <summary>

@@ -382,7 +382,7 @@ public partial class GameControl : MonoBehaviour
 			scrollPosition_Flappy_Bird.x += 3278 + 3;
 			scrollAdd = true;	
 		}
-		else if(record >= 21 && record < 22 && !scrollAdd)
+		else if(record >= 21 && record < 23 && !scrollAdd)
 		{
 			scrollPosition_Flappy_Bird.x = 0;
 			scrollPosition_Flappy_Bird.x += 4096 + 2;

@@ -87,7 +87,7 @@ public class HeartTests
 		Assert.Contains("  Button BuyCancel_BTN 218.7 570 305.1 145.2\n  Button Restart_BTN 553.6 570 305.1 145.2\n", steps[2]);
 		Assert.Contains("  Texture - 184 494 140 140\n", steps[5]);
 		Assert.Contains(" GAMEOVER_STATE ", steps[6]);
-		Assert.Contains("GameOverSound", steps[6]);
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(string.Concat(steps[1..]), "GameOverSound"));
 
 		using var again = new GameRun("ForceIntroValue1=1\nRedeemKey5=1\nachievementrecord=3\nbuykey=1\n");
 		steps = Play(again, "click 332 676", "click 371 642");

@@ -44,6 +44,8 @@ public class HelpTests
 		using var run = new GameRun();
 		var steps = run.Play("wait 5", "click 698 364", "wait 4", Forward, "click 960 40", "wait 2", "click 698 364",
 			"wait 1", "away", "wait 2", "screen", "wait 2", "screen", "click 510 494", "wait 4", "screen", "key Escape");
+		var window8 = new[] { "wait 5", "click 698 364" }.Concat(Enumerable.Repeat(new[] { "wait 4.2", Forward }, 5).SelectMany(pair => pair));
+		var left = run.Play(window8.Concat(new[] { "wait 6.2", Forward, "wait 1.5", "away", "key Escape", "wait 3", "board", "screen" }).ToArray());
 		Assert.Contains(" MAIN_MENU_STATE ", steps[5]);
 		Assert.Contains(" INTRO_STATE ", steps[7]);
 		Assert.Contains("  Label GamePaused_LBL 250 250 542 71\n  Button Resume_BTN 382 430 256 128\n", steps[11]);
@@ -51,5 +53,8 @@ public class HelpTests
 		Assert.Contains("  Label ThisIsYou_LBL 325 170 377 67\n", steps[16]);
 		Assert.DoesNotContain("GamePaused_LBL", steps[16]);
 		Assert.Contains(" MAIN_MENU_STATE ", steps[17]);
+		Assert.Contains(" MAIN_MENU_STATE ", left[17]);
+		Assert.DoesNotMatch("RabbitGUI|BlueTile|CarrotGUI", left[19]);
+		Assert.Contains("  Button Help_BTN 570 300 256 128\n", left[20]);
 	}
 }
