@@ -149,9 +149,12 @@ namespace UnityEngine
 			Pop();
 		}
 
+		// The inner rect's (x, y) is drawn at the view's top-left; the scroll stops at both ends of the contents.
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
-			Push(ToScreen(position), new Vector2(position.x - scrollPosition.x, position.y - scrollPosition.y));
+			scrollPosition.x = Mathf.Clamp(scrollPosition.x, 0, Math.Max(0, viewRect.width - position.width));
+			scrollPosition.y = Mathf.Clamp(scrollPosition.y, 0, Math.Max(0, viewRect.height - position.height));
+			Push(ToScreen(position), new Vector2(position.x - scrollPosition.x - viewRect.x, position.y - scrollPosition.y - viewRect.y));
 			return scrollPosition;
 		}
 

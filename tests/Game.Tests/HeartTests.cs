@@ -85,7 +85,7 @@ public class HeartTests
 		Assert.Contains(" BUY_CONFIRMATION_STATE ", steps[1]);
 		Assert.Equal(3, steps[2].Split("  Texture Textures/AnimalIcon/").Length - 1);
 		Assert.Contains("  Button BuyCancel_BTN 218.7 570 305.1 145.2\n  Button Restart_BTN 553.6 570 305.1 145.2\n", steps[2]);
-		Assert.Contains("  Texture - 184 494 140 140\n", steps[5]);
+		Assert.Contains("  Texture - 120 243 140 140\n", steps[5]);
 		Assert.Contains(" GAMEOVER_STATE ", steps[6]);
 		Assert.Single(System.Text.RegularExpressions.Regex.Matches(string.Concat(steps[1..]), "GameOverSound"));
 

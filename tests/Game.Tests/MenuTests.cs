@@ -41,10 +41,12 @@ public class MenuTests
 		Assert.Equal(25, steps[3].Split("Texture Textures/CharacterIcon/").Length - 1);
 		Assert.Equal(6, steps[3].Split("Texture Textures/TickIcon").Length - 1);
 		Assert.Equal(19, steps[3].Split("Texture Textures/Lock").Length - 1);
-		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit -622 295 192 217\n", steps[3]);
-		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit -822 295 192 217\n", steps[5]);
+		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit -711 295 192 217\n", steps[3]);
+		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit -911 295 192 217\n", steps[5]);
 		Assert.Contains(" MAIN_MENU_STATE ", steps[6]);
 		Assert.Contains(" ACHIEVEMENT_STATE ", steps[8]);
 		Assert.Contains(" MAIN_MENU_STATE ", steps[9]);
+		File.WriteAllText(Path.Combine(run.Folder, "PlayerPrefs.txt"), "achievedanimal1=22\n");
+		Assert.Contains("  Texture Textures/CharacterIcon/Zebra 317 295 192 217\n", run.Play("wait 5", "click 698 184", "screen")[3]);
 	}
 }

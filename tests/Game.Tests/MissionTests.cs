@@ -29,7 +29,7 @@ public class MissionTests
 		screen = run.Send("screen");
 		Assert.Contains(" CHARACTER_ACHIEVED_STATE ", screen);
 		Assert.Matches("Label Textures/LBL_(GREAT|AWESOME|WONDERFUL|AMAZING) ", screen);
-		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit 52 530 156 179\n  Texture Textures/Unlocked 47 514 168 167\n", screen);
+		Assert.Contains("  Texture Textures/CharacterIcon/Rabbit 41 372 156 179\n  Texture Textures/Unlocked 36 356 168 167\n", screen);
 		Assert.Contains("achievementrecord\ti\t1", File.ReadAllText(Path.Combine(run.Folder, "PlayerPrefs.txt")));
 
 		Assert.Contains(" NEXT_CHARACTER_ACHIEVEMENT_STATE ", run.Send("click 845 595"));
