@@ -261,8 +261,10 @@ public static class Program
 		Box(Prefab("WoodIntro", typeof(IntroObstacleScript)), 0.9f, 0.4f, 0.5f);
 		Box(Prefab("Mushroom", typeof(MushroomScript), typeof(AudioSource)), 0.4f, 0.2f, 0.4f);
 		Box(Prefab("Diamond", typeof(DiamondScript)), 0.4f, 0.2f, 0.4f);
-		foreach (string name in new[] { "Star", "Ruby", "Evilwitch", "ArrowGUI", "CharacterPoof", "Collected1", "Collected2", "ObstaclePuff" })
+		foreach (string name in new[] { "Star", "Ruby", "Evilwitch", "ArrowGUI" })
 			Prefab(name);
+		foreach (string name in new[] { "CharacterPoof", "Collected1", "Collected2", "ObstaclePuff" })
+			Prefab(name, typeof(ParticleAnimator)).GetComponent<ParticleAnimator>().autodestruct = true;
 		foreach (string name in "Rabbit Dog Cat Rat Parrot Squirel Hen Snail Pig CAnteater Fox Monkey Tortoise Owl Shark Lemur Penguin CBear Ostrich Hippo Panda Zebra Elephant Tiger Lion".Split(' '))
 			Box(Prefab(name, typeof(CharacterScript)), 0.4f, 0.2f, 0.4f);
 		foreach (string name in "Carrot Bone Milk Cheese Chilli Acron Worm Apple Cabbage Ant Grapes Banana Tomatoes Fruits Sharkfish Pineapple Penguinfish Honey Leaves Watermelon Bamboo Grass Tree Sausage Meat".Split(' '))

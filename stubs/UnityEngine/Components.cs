@@ -161,6 +161,23 @@ namespace UnityEngine
 	{
 	}
 
+	// A one-shot particle effect: with autodestruct its object removes itself once played, about a second after it appears.
+	public class ParticleAnimator : MonoBehaviour
+	{
+		public bool autodestruct;
+
+		void Start()
+		{
+			if (autodestruct)
+				Invoke("Played", 1f);
+		}
+
+		void Played()
+		{
+			Destroy(gameObject);
+		}
+	}
+
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;

@@ -197,9 +197,10 @@ namespace UnityEngine
 		}
 
 		// Enter when two boxes start to overlap (strictly), exit when they part or one side goes away.
+		// An object waiting to be destroyed at the end of the frame takes no part.
 		static void RunTriggers()
 		{
-			List<Collider> cols = LiveColliders();
+			List<Collider> cols = LiveColliders().FindAll(c => !Dying(c.go));
 			Vector3[] min = new Vector3[cols.Count], max = new Vector3[cols.Count];
 			for (int i = 0; i < cols.Count; i++)
 				cols[i].GetBox(out min[i], out max[i]);
@@ -233,6 +234,14 @@ namespace UnityEngine
 					SendTrigger(a, b, "OnTriggerEnter");
 					SendTrigger(b, a, "OnTriggerEnter");
 				}
+		}
+
+		static bool Dying(GameObject go)
+		{
+			for (; go != null; go = go.transform.parentT == null ? null : go.transform.parentT.go)
+				if (pendingDestroy.Contains(go))
+					return true;
+			return false;
 		}
 
 		static (int, int) Key(Collider a, Collider b)

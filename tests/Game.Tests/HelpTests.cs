@@ -12,7 +12,7 @@ public class HelpTests
 			Forward, "wait 4.5", "screen", "click 150 640", "wait 4.5", "screen",
 			Forward, "wait 4.5", Forward, "wait 4.5", Forward, "wait 4.5", "screen", "board",
 			Forward, "wait 4.5", "screen", Forward, "wait 32", "screen",
-			Forward, "wait 7.5", "board", "screen", Forward, "wait 0.7", "board", "wait 1", "board", "wait 16", "screen",
+			Forward, "wait 6.8", "board", "screen", Forward, "wait 0.7", "board", "wait 1", "board", "wait 16", "screen",
 			Forward, "wait 3.5", "screen", Forward, "wait 4.5", "screen", "click 382 591", "wait 1", "screen");
 		Assert.Contains(" INTRO_STATE ", steps[2]);
 		Assert.Contains("  Label ThisIsYou_LBL 325 170 377 67\n  Label Froogy_LBL 225 500 592 128\n", steps[4]);
@@ -24,7 +24,7 @@ public class HelpTests
 		Assert.Contains("  Label FindAllFriends_LBL 160 225 714 67\n", steps[24]);
 		Assert.Equal(25, steps[24].Split("  Texture - ").Length - 1);
 		Assert.Contains("  DummyPlayer 1.1 0 -0.8\n", steps[27]);
-		Assert.Equal(5, steps[27].Split("  Collected1(Clone) ").Length - 1);
+		Assert.Contains("  Collected1(Clone) 1.1 0.25 -0.8\n", steps[27]);
 		Assert.Contains("  CharacterPoof(Clone) 1.1 0.25 0\n", steps[27]);
 		Assert.DoesNotContain("CarrotGUI", steps[27]);
 		Assert.Contains("  Label FeedThemToUnlock_LBL 85 500 864 128\n", steps[28]);
