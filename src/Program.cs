@@ -199,8 +199,6 @@ public static class Program
 		game.rowSize_Flappy_Bird = new Vector2(160, 160);
 		game.numRows_Flappy_Bird = 25;
 		game.MissionClip = new AudioClip();
-		game.MissionClip.name = "MissionClip";
-		game.ObstaclePoofClip = new AudioClip();
 		camera.AddComponent<UiLanvetecScript>();
 		Make("LeanTween", Vector3.zero, typeof(LeanTweenManager));
 

@@ -1,7 +1,7 @@
 // Stand-in for the Admofi ads plug-in: prints one line per call, shows no ad.
 using UnityEngine;
 
-public enum AdmofiAdPlacement { TopCenter, BottomCenter }
+public enum AdmofiAdPlacement { BottomCenter }
 
 public static class AdmofiAndroid
 {

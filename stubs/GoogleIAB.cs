@@ -6,7 +6,6 @@ using UnityEngine;
 public static class GoogleIAB
 {
 	public static event Action<string> purchaseSucceededEvent;
-	public static event Action<string, string> purchaseFailedEvent;
 	static bool paid;
 
 	public static void init(string publicKey)
@@ -22,13 +21,8 @@ public static class GoogleIAB
 	public static void purchaseProduct(string sku)
 	{
 		EngineHost.Print("[billing] purchase " + sku + (paid ? ": paid" : ": billing unavailable"));
-		if (paid)
-		{
-			if (purchaseSucceededEvent != null)
-				purchaseSucceededEvent(sku);
-		}
-		else if (purchaseFailedEvent != null)
-			purchaseFailedEvent(sku, "billing unavailable");
+		if (paid && purchaseSucceededEvent != null)
+			purchaseSucceededEvent(sku);
 	}
 
 	// For tests only: makes the following purchases succeed.

@@ -68,7 +68,7 @@ namespace UnityEngine
 
 		public static void SetTouches(params Touch[] touches)
 		{
-			Input.touchList = touches == null ? new Touch[0] : (Touch[])touches.Clone();
+			Input.touchList = (Touch[])touches.Clone();
 		}
 
 		public static void SendApplicationPause(bool paused)

@@ -1,7 +1,6 @@
 // Stand-in for the Unity 4 engine (UnityEngine): a plain console replacement, no real Unity here.
 // This file: value types (vectors, quaternion, colour, rect, matrix, touch), enums, Mathf and Random.
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -29,11 +28,6 @@ namespace UnityEngine
 		public override int GetHashCode()
 		{
 			return x.GetHashCode() ^ (y.GetHashCode() << 2);
-		}
-
-		public override string ToString()
-		{
-			return "(" + Mathf.F1(x) + ", " + Mathf.F1(y) + ")";
 		}
 	}
 
@@ -73,11 +67,6 @@ namespace UnityEngine
 		public override int GetHashCode()
 		{
 			return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
-		}
-
-		public override string ToString()
-		{
-			return "(" + Mathf.F1(x) + ", " + Mathf.F1(y) + ", " + Mathf.F1(z) + ")";
 		}
 	}
 
@@ -169,11 +158,6 @@ namespace UnityEngine
 		{
 			return p.x >= xMin && p.x < xMax && p.y >= yMin && p.y < yMax;
 		}
-
-		public override string ToString()
-		{
-			return "(x:" + Mathf.F1(x) + ", y:" + Mathf.F1(y) + ", width:" + Mathf.F1(width) + ", height:" + Mathf.F1(height) + ")";
-		}
 	}
 
 	// Only translation and scale are kept: that is all the GUI stand-in maps points with.
@@ -229,12 +213,6 @@ namespace UnityEngine
 		public static float Abs(float a) { return Math.Abs(a); }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
-
-		internal static string F1(float f)
-		{
-			string s = Math.Round((double)f, 1, MidpointRounding.AwayFromZero).ToString("F1", CultureInfo.InvariantCulture);
-			return s == "-0.0" ? "0.0" : s;
-		}
 	}
 
 	// One generator with a fixed seed, so a run repeats.

@@ -34,7 +34,7 @@ namespace UnityEngine
 			if (p.Length == 3 && p[1] == "i" && int.TryParse(p[2], NumberStyles.Integer, CultureInfo.InvariantCulture, out int n))
 				values[p[0]] = n;
 			else if (p.Length == 3 && p[1] == "s")
-				values[p[0]] = Unescape(p[2]);
+				values[p[0]] = p[2];
 			else if (p.Length == 1 && line.IndexOf('=') > 0)
 			{
 				int eq = line.IndexOf('=');
@@ -46,28 +46,6 @@ namespace UnityEngine
 			}
 		}
 
-		static string Escape(string s)
-		{
-			return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
-		}
-
-		static string Unescape(string s)
-		{
-			StringBuilder b = new StringBuilder();
-			for (int i = 0; i < s.Length; i++)
-			{
-				char c = s[i];
-				if (c == '\\' && i + 1 < s.Length)
-				{
-					char e = s[++i];
-					b.Append(e == 't' ? '\t' : e == 'n' ? '\n' : e == 'r' ? '\r' : e);
-				}
-				else
-					b.Append(c);
-			}
-			return b.ToString();
-		}
-
 		public static void Save()
 		{
 			StringBuilder b = new StringBuilder();
@@ -76,23 +54,20 @@ namespace UnityEngine
 				if (kv.Value is int n)
 					b.Append(kv.Key).Append("\ti\t").Append(n.ToString(CultureInfo.InvariantCulture)).Append('\n');
 				else
-					b.Append(kv.Key).Append("\ts\t").Append(Escape((string)kv.Value)).Append('\n');
+					b.Append(kv.Key).Append("\ts\t").Append((string)kv.Value).Append('\n');
 			}
 			File.WriteAllText(FileName, b.ToString());
 		}
 
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static string GetString(string key) { return GetString(key, ""); }
-
-		public static int GetInt(string key, int defaultValue)
+		public static int GetInt(string key)
 		{
-			return Values.TryGetValue(key, out object v) && v is int n ? n : defaultValue;
+			return Values.TryGetValue(key, out object v) && v is int n ? n : 0;
 		}
 
-		public static string GetString(string key, string defaultValue)
+		public static string GetString(string key)
 		{
-			return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
+			return Values.TryGetValue(key, out object v) && v is string s ? s : "";
 		}
 
 		public static void SetInt(string key, int value)

@@ -47,8 +47,6 @@ namespace UnityEngine
 
 		public override int GetHashCode() { return id; }
 
-		public override string ToString() { return name; }
-
 		internal Object CloneRaw()
 		{
 			Object o = (Object)MemberwiseClone();
@@ -79,11 +77,7 @@ namespace UnityEngine
 		// Deep copy of the original's hierarchy; references inside it are remapped to the copy.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject src = original as GameObject;
-			if (src == null && original is Component)
-				src = ((Component)original).gameObject;
-			if ((object)src == null)
-				throw new ArgumentException("Instantiate: only GameObjects (or their components) can be copied");
+			GameObject src = (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			List<GameObject> made = new List<GameObject>();
 			GameObject copy = CopyTree(src, null, map, made);
@@ -190,11 +184,7 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public bool activeSelf { get; internal set; } = true;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
-		public GameObject(string name) : this(name, !EngineHost.BuildingPrefabs)
+		public GameObject() : this("New Game Object", !EngineHost.BuildingPrefabs)
 		{
 		}
 
