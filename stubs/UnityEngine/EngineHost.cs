@@ -238,8 +238,8 @@ namespace UnityEngine
 
 		static bool Dying(GameObject go)
 		{
-			for (; go != null; go = go.transform.parentT == null ? null : go.transform.parentT.go)
-				if (pendingDestroy.Contains(go))
+			for (Transform t = go.transform; t != null; t = t.parentT)
+				if (pendingDestroy.Contains(t.go))
 					return true;
 			return false;
 		}
