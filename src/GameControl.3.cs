@@ -364,7 +364,7 @@ public partial class GameControl : MonoBehaviour
                 // All pending Invokes are cancelled on game over, so a scheduled mushroom, tile
                 // rotation or state change cannot fire afterwards.
                 CancelInvoke();
-                if (isGameOverFlurry)
+                if (!isGameOverFlurry)
                 {
                     flurryEventFun("Froggy Frog GameOver");
                     isGameOverFlurry = true;
