@@ -305,8 +305,8 @@ public void DrawIntro()
 		}
 		
 		// The Escape handlers are checked in order, and each reads the state just set by the one
-		// before. Escape from NEXT_CHARACTER_ACHIEVEMENT goes to CHARACTER_ACHIEVED, then on to
-		// QUIT on the same frame.
+		// before. CHARACTER_ACHIEVED is checked before NEXT_CHARACTER_ACHIEVEMENT, so Escape from
+		// the next character goes back to CHARACTER_ACHIEVED and stops there.
 		if (Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
 					
@@ -351,19 +351,19 @@ public void DrawIntro()
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-					if(buttonclicked == Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
-					{	
+					if(buttonclicked == Gamestates.CHARACTER_ACHIEVED_STATE)
+					{
 							loopOnceScreen = false;
-							buttonclicked = Gamestates.CHARACTER_ACHIEVED_STATE;
+							buttonclicked = Gamestates.QUIT_STATE;
 					}
 		}
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-					if(buttonclicked == Gamestates.CHARACTER_ACHIEVED_STATE)
-					{
+					if(buttonclicked == Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
+					{	
 							loopOnceScreen = false;
-							buttonclicked = Gamestates.QUIT_STATE;
+							buttonclicked = Gamestates.CHARACTER_ACHIEVED_STATE;
 					}
 		}
 					

@@ -44,6 +44,8 @@ public class MissionTests
 		Assert.Contains("INGAME", run.TapAll("Bone"));
 		Assert.Contains(" CHARACTER_ACHIEVED_STATE ", run.Send("wait 5"));
 		Assert.Contains("achievementrecord\ti\t2", File.ReadAllText(Path.Combine(run.Folder, "PlayerPrefs.txt")));
+		Assert.Contains(" NEXT_CHARACTER_ACHIEVEMENT_STATE ", run.Send("click 845 595"));
+		Assert.Contains(" CHARACTER_ACHIEVED_STATE ", run.Send("key Escape"));
 	}
 
 	[Fact]
