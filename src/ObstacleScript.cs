@@ -122,9 +122,8 @@ public class ObstacleScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Looked up by name every frame. With several woods, all of them drive the first match's
-		// child visuals.
-		Wood = GameObject.Find("Woods(Clone)");
+		// Each wood drives its own child visuals.
+		Wood = gameObject;
 		// While a puff is active, each obstacle is cleared once it crosses its side's threshold (x
 		// ±2 or z 0), before this frame's move.
 		if (GameControl.SharedInstance.ispuff){
