@@ -68,6 +68,10 @@ public class PlayTests
 		Assert.DoesNotContain("Bird(Clone)", steps[5]);
 		Assert.Contains("score=301 ", steps[7]);
 		Assert.Contains("  Bird(Clone) 5 1.5 2\n", steps[8]);
+		File.WriteAllText(Path.Combine(run.Folder, "PlayerPrefs.txt"), "ForceIntroValue1=1\nscore=250\nbuykey=1\n");
+		steps = run.Play("wait 5", Play, "wait 2", Rescue, "wait 6", "board");
+		Assert.Equal(2, steps[6].Split("  WoodsPart1 ").Length - 1);
+		Assert.DoesNotContain("WoodsPart0", steps[6]);
 	}
 
 	[Fact]
@@ -83,6 +87,7 @@ public class PlayTests
 		Assert.Contains("  Texture Textures/FONTS/3 602.5 405 35 40\n", steps[11]);
 		Assert.Contains("  Texture Textures/FONTS/2 602.5 495 35 40\n", steps[11]);
 		Assert.Contains(" INITIAL_MISSION_STATE score=0 ", steps[12]);
+		Assert.Single(System.Text.RegularExpressions.Regex.Matches(string.Concat(steps), "Froggy Frog GameOver"));
 		steps = run.Play(dying.Append("click 666 611").ToArray());
 		Assert.Contains("  Texture Textures/FONTS/2 602.5 495 35 40\n", steps[11]);
 		Assert.Contains(" MAIN_MENU_STATE ", steps[12]);
