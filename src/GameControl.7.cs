@@ -243,6 +243,7 @@ public partial class GameControl : MonoBehaviour
 				// Catches scores that jumped past the target without landing on a multiple of 300.
 				if(ColliderScript.Score > BirdTarget && ColliderScript.Score != BirdScore)
 				{
+					BirdTarget = ColliderScript.Score + 300;
 					if(BirdCount.Count == 0)
 						BirdCount.Add(Instantiate(obstacles[5], new Vector3(5f, 1.5f, 2f), Quaternion.Euler(0f , 180f, 0f)) as GameObject);
 					
