@@ -170,6 +170,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=4;loopOnce=false;
+				firstPlay=false;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[59].x,LeanTweenManager.SharedInstance.btnRect[59].y,100,80),"",IntroBackR_BTN)) {
 				windowNos=6;loopOnce=false;
@@ -213,14 +214,14 @@ public partial class GameControl : MonoBehaviour {
 							counter10++;
 							if (counter10 < 25) {
 								// The sprite steps 143px to the right, and on every fifth cell it
-								// moves down 130px and returns to x=155. The step is skipped at
+								// moves down 130px and returns to x=142. The step is skipped at
 								// counter10 == 25 so the rectangle stays on the last cell.
 								DisplayCordSprite = new Rect (DisplayCordSprite.x + 143, DisplayCordSprite.y, 170, 170);
 							}
 							
 							if (counter10 % 5 == 0) {
 								DisplayCordSprite.y+=130;
-								DisplayCordSprite.x=155; 
+								DisplayCordSprite.x=142; 
 							}
 						}
 						onlyOnce10 = true;
@@ -411,8 +412,7 @@ public partial class GameControl : MonoBehaviour {
 					// This sets waitTime to inertiaDuration_Flappy_Bird, not the 0.001 that
 					// resetValue uses.
 					waitTime=inertiaDuration_Flappy_Bird;offset.x=0;offset.y=0;
-					// Replay restarts the reveal from (142,30), but the advance step wraps rows to
-					// x=155.
+					// Replay restarts the reveal from (142,30); each new row also starts at x=142.
 					DisplayCordSprite.x=142;DisplayCordSprite.y=30;
 					counter10=0;
 					LeanTweenManager.DummyPlayer.SetActive(true);

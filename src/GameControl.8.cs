@@ -245,9 +245,8 @@ public partial class GameControl : MonoBehaviour {
 	
 	private int TouchToRowIndex_Flappy_Bird1(Vector2 touchPos)
 	{		
-		// Touch y runs from the bottom; it is subtracted from Screen.width, not height, so the row
-		// index depends on the screen's width.
-		float offsetY = (Screen.width) - touchPos.y;
+		// Touch y runs from the bottom, so it is flipped against the screen's height.
+		float offsetY = (Screen.height) - touchPos.y;
 		
 		offsetY +=  -scrollPosition_Flappy_Bird.y;
 		offsetY -= windowMargin_Flappy_Bird.y;

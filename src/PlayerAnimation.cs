@@ -377,9 +377,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).renderer.material.mainTexture = Frog_Animation_List [counter11];
 			}else if(counter11>129){
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
-				// Resets to 114 while the field starts at 115, so every replay of this jump after
-				// the first begins one frame earlier.
-				roundoff10=114;
+				roundoff10=115;
 				counter11=0;
                 if (!GameControl.isSoundON && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
