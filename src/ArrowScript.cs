@@ -23,7 +23,7 @@ public class ArrowScript : MonoBehaviour
 				
 				MyCamera = GameObject.Find ("Main Camera");
 				
-				if (GameControl.isSoundON == false) {
+				if (GameControl.isSoundOFF == false) {
 					
 						gameObject.GetComponent<AudioSource> ().audio.Play ();
 				}

@@ -46,7 +46,7 @@ public partial class GameControl : MonoBehaviour
         {
 			Resources.UnloadUnusedAssets();
 
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -63,7 +63,7 @@ public partial class GameControl : MonoBehaviour
             DummyObstacleScript.isCutScene = false;
 			if (isInGame)
             {
-                if(!isSoundON && buttonclicked == Gamestates.INGAME_STATE)
+                if(!isSoundOFF && buttonclicked == Gamestates.INGAME_STATE)
                 {
                     /******Player Entering Sound*********************************/
                     Player.transform.GetChild (0).GetComponent<AudioSource> ().audio.Play ();
@@ -107,7 +107,7 @@ public partial class GameControl : MonoBehaviour
 
 			loopOnceScreen = false;
 
-			if(!isSoundON)
+			if(!isSoundOFF)
 				audio.PlayOneShot(MissionClip);
 			// Play goes through the mission intro rather than straight into the game.
 			buttonclicked = Gamestates.INITIAL_MISSION_STATE;
@@ -117,7 +117,7 @@ public partial class GameControl : MonoBehaviour
 		{
 			Resources.UnloadUnusedAssets();
 
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -131,7 +131,7 @@ public partial class GameControl : MonoBehaviour
 			Resources.UnloadUnusedAssets();
 
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				
 				/***************ButtonClick Sound************/
@@ -147,7 +147,7 @@ public partial class GameControl : MonoBehaviour
 		{
             Resources.UnloadUnusedAssets();
 
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 
 				/***************ButtonClick Sound************/
@@ -260,7 +260,7 @@ public partial class GameControl : MonoBehaviour
     {
         // In-game music mutes while paused, but only if the music setting allows it to play at
         // all.
-        if (!isMusicON)
+        if (!isMusicOFF)
         {
             if (IsPauseButton)
                 InGameSound.GetComponent<AudioSource>().audio.mute = true;
@@ -276,7 +276,7 @@ public partial class GameControl : MonoBehaviour
             // only once.
             if (GUI.Button(new Rect(0, 0, 100, 100), string.Empty, Pause_BTN) || isInterrupt)
             {
-                if (!isSoundON)
+                if (!isSoundOFF)
                 {
                     /***************ButtonClick Sound************/
                     ButtonClickSound.GetComponent<AudioSource>().audio.Play();
@@ -299,7 +299,7 @@ public partial class GameControl : MonoBehaviour
             {
                 Resources.UnloadUnusedAssets();
 				
-				if(!isSoundON)
+				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
 					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -313,7 +313,7 @@ public partial class GameControl : MonoBehaviour
             {
                 Resources.UnloadUnusedAssets();
 				
-				if(!isSoundON)
+				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
 					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -326,7 +326,7 @@ public partial class GameControl : MonoBehaviour
             {
                 Resources.UnloadUnusedAssets();
 				
-				if(!isSoundON)
+				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
 					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -408,7 +408,7 @@ public partial class GameControl : MonoBehaviour
         {
             Resources.UnloadUnusedAssets();
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -532,7 +532,7 @@ public partial class GameControl : MonoBehaviour
         {
             Resources.UnloadUnusedAssets();
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -542,7 +542,7 @@ public partial class GameControl : MonoBehaviour
         }
         if (GUI.Button(new Rect(BTN_POSX + 32, BTN_POSY + 250, 256, 90), string.Empty, No_BTN))
         {
-            if(!isSoundON)
+            if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -673,7 +673,7 @@ public partial class GameControl : MonoBehaviour
         {
             Resources.UnloadUnusedAssets();
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
@@ -715,7 +715,7 @@ public partial class GameControl : MonoBehaviour
 			
 			Resources.UnloadUnusedAssets();
 
-				if(!isSoundON)
+				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
 					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();

@@ -107,7 +107,7 @@ public partial class GameControl : MonoBehaviour {
 		//INGAME BTN	
 		if (GUI.Button (new Rect (730, 485, 230, 90),"", Rescue_BTN)) 
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			
 			scrollAdd=false;
@@ -348,7 +348,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		if (GUI.Button (new Rect (730, 485, 230, 90),"", Next_BTN)) 
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			
 			scrollAdd=false;
@@ -360,7 +360,7 @@ public partial class GameControl : MonoBehaviour {
 			
 			loopOnceScreen=false;
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 				audio.PlayOneShot(MissionClip);
 			
 			
@@ -556,14 +556,14 @@ public partial class GameControl : MonoBehaviour {
 
 			isGameOverFlurry=false;
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 
 			isRetry = true;
 			counter=0;
 			ColliderScript.Score = 0;
 			
-			if(!isSoundON && buttonclicked == Gamestates.INGAME_STATE)
+			if(!isSoundOFF && buttonclicked == Gamestates.INGAME_STATE)
 				Player.transform.GetChild(0).GetComponent<AudioSource>().audio.Play ();
 
 			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Idle_State;
@@ -577,7 +577,7 @@ public partial class GameControl : MonoBehaviour {
 			
 			loopOnceScreen=false;
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 				audio.PlayOneShot(MissionClip);
 			
 			buttonclicked = Gamestates.INITIAL_MISSION_STATE;
@@ -600,7 +600,7 @@ public partial class GameControl : MonoBehaviour {
 			
 			Player.transform.GetChild(0).GetComponent<MeshRenderer>().enabled=true;
 			
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			
 			buttonclicked = Gamestates.MAIN_MENU_STATE;
@@ -661,7 +661,7 @@ public partial class GameControl : MonoBehaviour {
 			//postionX
 				if(newdir_x < playerPosX&&!onceLoop)
 			{
-                if(!isSoundON)
+                if(!isSoundOFF)
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 			
 				if(!BubbleState)
@@ -673,7 +673,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			else if(newdir_x > playerPosX&&!onceLoop)
 			{
-				if(!isSoundON)
+				if(!isSoundOFF)
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)
@@ -686,7 +686,7 @@ public partial class GameControl : MonoBehaviour {
 			//postionZ
 			else if(newdir_z < playerPosz&&!onceLoop)
 			{
-				if(!isSoundON)
+				if(!isSoundOFF)
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)
@@ -698,7 +698,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			else if(newdir_z > playerPosz&&!onceLoop)
 			{
-				if(!isSoundON)
+				if(!isSoundOFF)
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)

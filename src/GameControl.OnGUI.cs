@@ -54,7 +54,7 @@ public partial class GameControl : MonoBehaviour
                 if (GUI.Button(new Rect(BTN_POSX + 30, BTN_POSY + 330, 256, 128), "", Resume_BTN))
                 {
 
-					if (!isSoundON)
+					if (!isSoundOFF)
 					{
 						ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 					}
@@ -239,11 +239,11 @@ public partial class GameControl : MonoBehaviour
 				if (MushroomScript.mushroomCounter == 1)
 				{
 					BubbleState = true;
-					if (!isSoundON)
+					if (!isSoundOFF)
 					{
 						Player.transform.GetChild (7).GetComponent<AudioSource>().audio.Play();
 					}
-					if (!isSoundON)
+					if (!isSoundOFF)
 					{
 						Player.transform.GetChild (0).GetComponent<AudioSource>().audio.Play();
 					}
@@ -269,13 +269,12 @@ public partial class GameControl : MonoBehaviour
                     generateStar();
                 }
 
-                // isSoundON being true means sound is muted here; the flag's meaning is inverted
-                // throughout the file.
-                if (isSoundON)
+                // isSoundOFF being true mutes the button clicks.
+                if (isSoundOFF)
                 {
                     ButtonClickSound.GetComponent<AudioSource>().audio.mute = true;
                 }
-                else if (!isSoundON)
+                else if (!isSoundOFF)
                 {
                     ButtonClickSound.GetComponent<AudioSource>().audio.mute = false;
                 }
@@ -369,7 +368,7 @@ public partial class GameControl : MonoBehaviour
                     flurryEventFun("Froggy Frog GameOver");
                     isGameOverFlurry = true;
                 }
-                if (isMusicON == false)
+                if (isMusicOFF == false)
                 {
                     if (isGameOver)
                     {

@@ -22,7 +22,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			Resources.UnloadUnusedAssets();
 			LoadAcheivementList();
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			// Clearing loopOnceScreen lets the next screen start its LeanTween intro again.
 			loopOnceScreen = false;
@@ -31,7 +31,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(600,660,224,92),string.Empty,Menu_BTN))
 		{
 			Resources.UnloadUnusedAssets();
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			iskilled = false;
 			GameControl.loopOnceMenu = false;	
@@ -90,7 +90,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			else
 			{
-				if(!isSoundON)
+				if(!isSoundOFF)
 					GameOverSound.GetComponent<AudioSource>().audio.Play();
 				buttonclicked = Gamestates.GAMEOVER_STATE;
 			}
@@ -118,19 +118,19 @@ public partial class GameControl : MonoBehaviour {
 		
 		if(GUI.Button(new Rect(118,470,224,92),string.Empty,Buy_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			InAppManager.SharedInstance.purchaseProduct("buy5hearts");
 		}
 		if(GUI.Button(new Rect(398,470,224,92),string.Empty ,Buy_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			InAppManager.SharedInstance.purchaseProduct("15_hearts");
 		}
 		if(GUI.Button(new Rect(678,470,224,92),string.Empty,Buy_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			InAppManager.SharedInstance.purchaseProduct("30_hearts.");
 		}
@@ -139,7 +139,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(680,600,225,90),string.Empty,Restart_BTN))
 		{
 			flurryEventFun("Froggy Frog Buy Cancled");
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			if(record > 0)
 			{
@@ -147,7 +147,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			else
 			{
-				if(!isSoundON)
+				if(!isSoundOFF)
 					GameOverSound.GetComponent<AudioSource>().audio.Play();
 				buttonclicked = Gamestates.GAMEOVER_STATE;
 			}
@@ -171,7 +171,7 @@ public partial class GameControl : MonoBehaviour {
 
 		if(GUI.Button(new Rect(205,475,286,121),string.Empty,BuyCancel_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			// Ignored while playit is true, so Buy cannot leave the screen while the retry
 			// animation is running.
@@ -196,7 +196,7 @@ public partial class GameControl : MonoBehaviour {
 		}
 		if(GUI.Button(new Rect(519,475,286,121),string.Empty,Restart_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			waitTime = inertiaDuration_Flappy_Bird;
 			offset.x = 0f;
@@ -339,13 +339,13 @@ public partial class GameControl : MonoBehaviour {
 		// Controls are placed relative to BTN_POSX so the whole column shifts together.
 		GUI.Label (new Rect(BTN_POSX - 100, 150,187,52),string.Empty, Sound_LBL);
 		
-		// The flags are inverted: isSoundON true means sound is off; every click sound plays only
-		// when it is false. Stored key: 1 = muted, 2 = playing.
-		if(!isSoundON)
+		// isSoundOFF true means sound is off; every click sound plays only when it is false.
+		// Stored key: 1 = muted, 2 = playing.
+		if(!isSoundOFF)
 		{
 			if(GUI.Button(new Rect(BTN_POSX + 150, 130, 256, 99),string.Empty,SettingsON_BTN))
 			{
-				isSoundON = true;
+				isSoundOFF = true;
 				PlayerPrefs.SetInt("SoundKey", 1);
 			}
 		}
@@ -353,7 +353,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(BTN_POSX + 150, 130, 256, 99),string.Empty,SettingsOFF_BTN))
 			{
-				isSoundON = false;
+				isSoundOFF = false;
 				PlayerPrefs.SetInt("SoundKey", 2);
 			}
 		}		
@@ -362,12 +362,12 @@ public partial class GameControl : MonoBehaviour {
 		
 		GUI.Label (new Rect(BTN_POSX - 100, 290,170,52),string.Empty, Music_LBL);
 		
-		// Same inverted convention for music: isMusicON true mutes InGameSound.
-		if(!isMusicON)
+		// The same for music: isMusicOFF true mutes InGameSound.
+		if(!isMusicOFF)
 		{
 			if(GUI.Button(new Rect(BTN_POSX + 150, 270, 256, 99),string.Empty,SettingsON_BTN))
 			{
-				isMusicON = true;
+				isMusicOFF = true;
 				InGameSound.GetComponent<AudioSource>().mute = true;
 				PlayerPrefs.SetInt("MusicKey", 1);
 			}
@@ -376,7 +376,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			if(GUI.Button(new Rect(BTN_POSX + 150, 270, 256, 99),string.Empty, SettingsOFF_BTN))
 			{
-				isMusicON = false;
+				isMusicOFF = false;
 				InGameSound.GetComponent<AudioSource>().mute = false;
 				InGameSound.GetComponent<AudioSource>().audio.Play();
 				PlayerPrefs.SetInt("MusicKey", 2);
@@ -533,7 +533,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		if(GUI.Button(new Rect(730, 485, 230, 90),string.Empty,Rescue_BTN))
 		{
-			if(!isSoundON)
+			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			scrollAdd = false;
 			scrollAdd1 = false;

@@ -141,7 +141,7 @@ public partial class GameControl : MonoBehaviour {
 		
 		isTapBird = true;
 	
-		if(!isMusicON)
+		if(!isMusicOFF)
 			InGameSound.GetComponent<AudioSource>().audio.Play();
 	
 	

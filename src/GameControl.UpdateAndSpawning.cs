@@ -284,8 +284,8 @@ public void DrawIntro()
 				// because the state check stops it from matching again.
 				if(counter10==@record && buttonclicked != Gamestates.GAMEOVER_STATE)
 				{
-					// The sound plays only when isSoundON is false.
-					if(!isSoundON){GameOverSound.GetComponent<AudioSource>().audio.Play();}
+					// The sound plays only when isSoundOFF is false.
+					if(!isSoundOFF){GameOverSound.GetComponent<AudioSource>().audio.Play();}
 					buttonclicked = Gamestates.GAMEOVER_STATE;
 				}
 				

@@ -131,7 +131,7 @@ public partial class GameControl : MonoBehaviour
 	
 	public Texture2D Frog;
 	public static float TempTime,currentTime;
-	public static bool isSoundON, isMusicON, IsSwipeOff,isRetry,onlyOnce3,isTapBird,isBuyClicked;
+	public static bool isSoundOFF, isMusicOFF, IsSwipeOff,isRetry,onlyOnce3,isTapBird,isBuyClicked;
 	private int highscore1,highscore2,highscore3, mushroomcount2, soundState, MusicState, SwipeState, buykey, achievementrecord, record, redeemState ,redeemStatus ,diamondState, savekey, achievedanimal;
 	public string AchievementKeyStatus;
 	private int flurry_missionno;
@@ -327,17 +327,17 @@ public partial class GameControl : MonoBehaviour
 		if(PlayerPrefs.HasKey("SoundKey")){
 			
 			soundState=PlayerPrefs.GetInt("SoundKey");
-			// Stored states are 1 for on and 2 for off; the default written on first run is 0,
-			// which matches neither case, so isSoundON keeps whatever value the static already
+			// Stored states are 1 for true and 2 for false; the default written on first run is 0,
+			// which matches neither case, so isSoundOFF keeps whatever value the static already
 			// holds until a 1 or 2 is saved.
 			switch(soundState)
 			{
 			case 1:
-				isSoundON=true;
+				isSoundOFF=true;
 				break;
 
 			case 2:
-				isSoundON=false;
+				isSoundOFF=false;
 				break;
 			}
 			
@@ -424,7 +424,7 @@ public partial class GameControl : MonoBehaviour
 		if(PlayerPrefs.HasKey("buykey")){
 			
 			buykey=PlayerPrefs.GetInt("buykey");
-			// Same 1 on, 2 off encoding as SoundKey; the first-run 0 leaves isBuyClicked
+			// Same 1 true, 2 false encoding as SoundKey; the first-run 0 leaves isBuyClicked
 			// unchanged.
 			switch(buykey)
 			{
@@ -457,16 +457,16 @@ public partial class GameControl : MonoBehaviour
 		if(PlayerPrefs.HasKey("MusicKey")){
 			
 			MusicState=PlayerPrefs.GetInt("MusicKey");
-			// Same encoding for music; 0 leaves isMusicON at its current value, which for a static
+			// Same encoding for music; 0 leaves isMusicOFF at its current value, which for a static
 			// persists across scene reloads within the same process.
 			switch(MusicState)
 			{
 			case 1:
-				isMusicON=true;
+				isMusicOFF=true;
 				break;
 				
 			case 2:
-				isMusicON=false;
+				isMusicOFF=false;
 				break;
 			}
 			

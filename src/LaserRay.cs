@@ -85,8 +85,8 @@ public class LaserRay : MonoBehaviour
             {
                 PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Bubble_Burst_State;
                 GameControl.isMushroom = false;
-                // Sound plays only when isSoundON is false.
-                if (!(GameControl.isSoundON))
+                // Sound plays only when isSoundOFF is false.
+                if (!(GameControl.isSoundOFF))
                 {
                     GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().audio.Play();
                 }
@@ -95,7 +95,7 @@ public class LaserRay : MonoBehaviour
             else
             {
                 PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Die_State_Burn;
-                if (!(GameControl.isSoundON))
+                if (!(GameControl.isSoundOFF))
                 {
                     GameControl.SharedInstance.FrogDieLaserSound.GetComponent<AudioSource>().audio.Play();
                 }

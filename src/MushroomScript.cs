@@ -21,7 +21,7 @@ public class MushroomScript : MonoBehaviour {
 	
 	void  OnTriggerEnter ( Collider other  ){
 		if(other.gameObject.name == "Player"&& !LaserRay.islasertriggered){
-			if(GameControl.isSoundON == false)
+			if(GameControl.isSoundOFF == false)
 				GetComponent<AudioSource>().audio.Play();
 			mushroomCounter++;
 			// Undoes the spawn offset so x and z exactly equal the stored spot; y is never

@@ -45,7 +45,7 @@ public class ObstacleScript : MonoBehaviour {
 		{
 		case "Rocks(Clone)":	
 			speed =	GameControl.Rock_Speed;
-			if (!GameControl.isSoundON)
+			if (!GameControl.isSoundOFF)
 			{
 				gameObject.GetComponent<AudioSource>().Play();
 			}
@@ -250,9 +250,9 @@ public class ObstacleScript : MonoBehaviour {
 	{
 		
 		
-		// The sound plays only when isSoundON is false, the same check used for every sound in
+		// The sound plays only when isSoundOFF is false, the same check used for every sound in
 		// this script.
-		if (!GameControl.isSoundON)
+		if (!GameControl.isSoundOFF)
 		{
 			gameObject.GetComponent<AudioSource>().Play();
 		}
@@ -294,7 +294,7 @@ public class ObstacleScript : MonoBehaviour {
 				{
 					GameControl.SharedInstance.BubbleState = false;
 					GameControl.isMushroom = false;
-					if (!GameControl.isSoundON) 
+					if (!GameControl.isSoundOFF) 
 					{
 						GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().Play();
 					}
@@ -304,7 +304,7 @@ public class ObstacleScript : MonoBehaviour {
 				else
 				{	
 					
-					if (!GameControl.isSoundON) 
+					if (!GameControl.isSoundOFF) 
 					{
 						GameControl.SharedInstance.Player.transform.GetChild(4).GetComponent<AudioSource>().Play();
 					}
@@ -322,7 +322,7 @@ public class ObstacleScript : MonoBehaviour {
 				{
 					GameControl.SharedInstance.BubbleState = false;
 					GameControl.isMushroom = false;
-					if (!GameControl.isSoundON) 
+					if (!GameControl.isSoundOFF) 
 					{
 						GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().Play();
 					}
@@ -330,7 +330,7 @@ public class ObstacleScript : MonoBehaviour {
 				}
 				else
 				{
-					if (!GameControl.isSoundON && thisObjName == "Rockets(Clone)") 
+					if (!GameControl.isSoundOFF && thisObjName == "Rockets(Clone)") 
 					{
 						GameControl.SharedInstance.FrogDieArrowSound.GetComponent<AudioSource>().Play();
 					}

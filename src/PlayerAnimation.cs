@@ -169,9 +169,9 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff5=38;
 				counter5=0;
-                // The sound plays only when the flag is false, which inverts the flag's name. It
-                // also requires the idle sub-loop to be 1 and the game to be in play.
-                if (!GameControl.isSoundON && no == 1) {
+                // The sound plays only while sound is on, the idle sub-loop is 1 and the game is in
+                // play.
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -198,7 +198,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff4=14;
 				counter6=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -292,7 +292,7 @@ public class PlayerAnimation : MonoBehaviour {
 					onlyOnce=true;
 				}
 				transform.GetChild (6).GetComponent<MeshRenderer> ().enabled = false;
-				if(!GameControl.isSoundON){
+				if(!GameControl.isSoundOFF){
 					transform.GetChild(0).audio.Play();
 				}
 				LeanTweenManager.DummyPlayer.SetActive(false);
@@ -324,7 +324,7 @@ public class PlayerAnimation : MonoBehaviour {
 			}else if(counter14>140){
 				roundoff13=130;
 				counter14=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -354,7 +354,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff9=94;
 				counter10=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -379,7 +379,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff10=115;
 				counter11=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -406,7 +406,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (8).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff11=86;
 				counter12=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -532,7 +532,7 @@ public class PlayerAnimation : MonoBehaviour {
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
 				roundoff14=142;
 				counter15=0;
-                if (!GameControl.isSoundON && no == 1) {
+                if (!GameControl.isSoundOFF && no == 1) {
 					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
@@ -586,7 +586,7 @@ public class PlayerAnimation : MonoBehaviour {
 				GameControl.loopOnceScreen=false;
 				GameControl.buttonclicked =GameControl.Gamestates.PRE_PURCHASE_STATE;
 			}else{
-				if(!GameControl.isSoundON){
+				if(!GameControl.isSoundOFF){
 					GameControl.SharedInstance.GameOverSound.GetComponent<AudioSource>().audio.Play();
 				}
 				GameControl.buttonclicked =GameControl.Gamestates.GAMEOVER_STATE;
