@@ -10,7 +10,7 @@ public class ColliderScript : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other)
 	{
-		if(other.gameObject.name.StartsWith("Box") && GameControl.buttonclicked == GameControl.Gamestates.INGAME_STATE && !GameControl.SharedInstance.iskilled)
+		if(other.gameObject.name.StartsWith("Box") && GameControl.gameState == GameControl.Gamestates.INGAME_STATE && !GameControl.SharedInstance.iskilled)
 		{
 			Score++;
 			generatecounter++;

@@ -20,7 +20,7 @@ public class DummyObstacleScript : MonoBehaviour {
 		if(other.gameObject.name == "DummyPlayer")
 		{
 			isCutScene = true;
-			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Die_State_Flat;
+			PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Die_State_Flat;
 		}
 	}
 }

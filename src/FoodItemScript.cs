@@ -23,7 +23,7 @@ public class FoodItemScript : MonoBehaviour {
 				GameControl.SharedInstance.ispufffinished = true;
 			GameControl.SharedInstance.FreeTile(transform.position);
 			Destroy(gameObject);
-			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Lick_State;
+			PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Lick_State;
 		}
 	}
 }

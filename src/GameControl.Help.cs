@@ -27,7 +27,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[59].x,LeanTweenManager.SharedInstance.btnRect[59].y,100,80),"",IntroBackR_BTN)) {
 				windowNos=2;
@@ -51,7 +51,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=1;
@@ -89,7 +89,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=2;
@@ -127,7 +127,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				// Going back leaves firstPlay unchanged, unlike the other back buttons.
@@ -166,7 +166,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=4;loopOnce=false;
@@ -260,7 +260,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=5;
@@ -290,7 +290,7 @@ public partial class GameControl : MonoBehaviour {
 				CloseScene8();
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				LeanTweenManager.SharedInstance.SCENE7();
@@ -317,7 +317,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			break;
 		case 15:
@@ -333,7 +333,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 
 			break;
@@ -350,7 +350,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=10;loopOnce=false;
@@ -375,7 +375,7 @@ public partial class GameControl : MonoBehaviour {
 			if(GUI.Button(new Rect(900,0,128,93),"",Cross_BTN)) {
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[58].x,LeanTweenManager.SharedInstance.btnRect[58].y,100,80),"",IntroBackL_BTN)) {
 				windowNos=11;loopOnce=false;
@@ -420,13 +420,13 @@ public partial class GameControl : MonoBehaviour {
 					GameObject.Find("HeartGUI").GetComponent<HeartGUIScript>().enabled = false;
 					GameObject.Find("HeartGUI").GetComponent<Frog1IdealCutSceneScript>().enabled = false;
 					GameObject.Find("HeartGUI").GetComponent<Frog1CutSceneScript>().enabled = false;
-					loopOnce = false;firstPlay=false;buttonclicked=Gamestates.INTRO_STATE;
+					loopOnce = false;firstPlay=false;gameState=Gamestates.INTRO_STATE;
 				}
 				if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[31].x,LeanTweenManager.SharedInstance.btnRect[31].y,224,92),"",Menu_BTN)) {
 					iskilled = false;
 					loopOnceMenu=false;
 					Resources.UnloadUnusedAssets();
-					buttonclicked=Gamestates.MAIN_MENU_STATE;
+					gameState=Gamestates.MAIN_MENU_STATE;
 				}
 				
 				GUI.EndGroup();
@@ -436,7 +436,7 @@ public partial class GameControl : MonoBehaviour {
 				iskilled = false;
 				loopOnceMenu=false;
 				Resources.UnloadUnusedAssets();
-				buttonclicked=Gamestates.MAIN_MENU_STATE;
+				gameState=Gamestates.MAIN_MENU_STATE;
 			}
 			break;
 		default:

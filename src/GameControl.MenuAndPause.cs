@@ -63,12 +63,12 @@ public partial class GameControl : MonoBehaviour
             DummyObstacleScript.isCutScene = false;
 			if (isInGame)
             {
-                if(!isSoundOFF && buttonclicked == Gamestates.INGAME_STATE)
+                if(!isSoundOFF && gameState == Gamestates.INGAME_STATE)
                 {
                     /******Player Entering Sound*********************************/
                     Player.transform.GetChild (0).GetComponent<AudioSource> ().audio.Play ();
                 }
-                PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Idle_State;
+                PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Idle_State;
                 Player.transform.position = Player_Initial_POS;
             }
 
@@ -110,7 +110,7 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 				audio.PlayOneShot(MissionClip);
 			// Play goes through the mission intro rather than straight into the game.
-			buttonclicked = Gamestates.INITIAL_MISSION_STATE;
+			gameState = Gamestates.INITIAL_MISSION_STATE;
         }
 
 		if (GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[37].x, LeanTweenManager.SharedInstance.btnRect[37].y, BTN_WIDTH, BTN_HEIGHT), string.Empty, Achievement_BTN))
@@ -123,7 +123,7 @@ public partial class GameControl : MonoBehaviour
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			}
 			
-			buttonclicked = Gamestates.ACHIEVEMENT_STATE;
+			gameState = Gamestates.ACHIEVEMENT_STATE;
         }
 
 		if (GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[38].x, LeanTweenManager.SharedInstance.btnRect[38].y, BTN_WIDTH, BTN_HEIGHT), string.Empty, Settings_BTN))
@@ -138,7 +138,7 @@ public partial class GameControl : MonoBehaviour
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			}
 			
-			buttonclicked = Gamestates.SETTINGS_STATE;
+			gameState = Gamestates.SETTINGS_STATE;
 
         }
 
@@ -183,7 +183,7 @@ public partial class GameControl : MonoBehaviour
 			loopOnce = false;
 			firstPlay = false;
 			
-			buttonclicked = Gamestates.INTRO_STATE;
+			gameState = Gamestates.INTRO_STATE;
         }
 
 		if (GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[40].x, LeanTweenManager.SharedInstance.btnRect[40].y, BTN_WIDTH, BTN_HEIGHT), string.Empty, Credit_BTN))
@@ -193,7 +193,7 @@ public partial class GameControl : MonoBehaviour
             // Starting offset for the credits scroll.
             ypos1 = 288;
            
-            buttonclicked = Gamestates.CREDITS_STATE;
+            gameState = Gamestates.CREDITS_STATE;
         }
 
     }
@@ -319,7 +319,7 @@ public partial class GameControl : MonoBehaviour
 					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 				}
 				
-				buttonclicked = Gamestates.SETTINGS_STATE;
+				gameState = Gamestates.SETTINGS_STATE;
             }
 
             if (GUI.Button(new Rect(BTN_POSX + 30, BTN_POSY + 350, 256, 128), string.Empty, MainMenu_BTN))
@@ -419,7 +419,7 @@ public partial class GameControl : MonoBehaviour
 			scrollAdd = false;
 			scrollAdd1 = false;
 			loopOnceMenu = false;
-			buttonclicked = Gamestates.MAIN_MENU_STATE;
+			gameState = Gamestates.MAIN_MENU_STATE;
         }
 
         // Dragging only scrolls when the touch is inside this zone.
@@ -551,12 +551,12 @@ public partial class GameControl : MonoBehaviour
             // No returns to the screen the dialog was opened from.
             if (isInGame)
             {
-                buttonclicked = Gamestates.INGAME_STATE;
+                gameState = Gamestates.INGAME_STATE;
             }
             else
             {
 				loopOnceMenu = false;
-                buttonclicked = Gamestates.MAIN_MENU_STATE;
+                gameState = Gamestates.MAIN_MENU_STATE;
             }
         }
         GUI.EndGroup();
@@ -568,7 +568,7 @@ public partial class GameControl : MonoBehaviour
 	/// </summary>
 	void resurrect()
 	{
-		PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Resurrect_State;
+		PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Resurrect_State;
 	}
 
 	/***********************For REDEEM SCREEN********************/
@@ -699,7 +699,7 @@ public partial class GameControl : MonoBehaviour
 			flurryEventFun("Froggy Frog Heart Redeemed");
 			loopOnce = false;
 			loopOnce1 = false;
-			buttonclicked = Gamestates.INGAME_STATE;
+			gameState = Gamestates.INGAME_STATE;
 
 				// Invoke timers stall while timeScale is 0, so they are only scheduled when not
 				// paused. The resurrect animation starts at 0.2 s and obstacles come back at 2 s.
@@ -731,11 +731,11 @@ public partial class GameControl : MonoBehaviour
 					// Otherwise the game ends.
 					if(record > 0)
 					{
-						buttonclicked = Gamestates.BUY_CONFIRMATION_STATE;
+						gameState = Gamestates.BUY_CONFIRMATION_STATE;
 					}
 					else
 					{
-						buttonclicked = Gamestates.GAMEOVER_STATE;
+						gameState = Gamestates.GAMEOVER_STATE;
 					}
 			}
 			

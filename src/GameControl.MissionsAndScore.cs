@@ -118,7 +118,7 @@ public partial class GameControl : MonoBehaviour {
 			
 				Resources.UnloadUnusedAssets();
 
-				buttonclicked = Gamestates.INGAME_STATE;
+				gameState = Gamestates.INGAME_STATE;
 				
 				// When no obstacles remain from an earlier run, generation is switched on so the
 				// level has obstacles to play against.
@@ -367,12 +367,12 @@ public partial class GameControl : MonoBehaviour {
 				// After the 25th rescue the game goes to the win screen and record restarts at 0.
 				if(record==25)
 				{
-					buttonclicked=Gamestates.WIN_SCREEN_STATE;
+					gameState=Gamestates.WIN_SCREEN_STATE;
 					record=0;
 
 				}
 				else
-					buttonclicked=Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE;
+					gameState=Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE;
 		}
 		GUI.EndGroup ();
 		
@@ -563,10 +563,10 @@ public partial class GameControl : MonoBehaviour {
 			counter=0;
 			ColliderScript.Score = 0;
 			
-			if(!isSoundOFF && buttonclicked == Gamestates.INGAME_STATE)
+			if(!isSoundOFF && gameState == Gamestates.INGAME_STATE)
 				Player.transform.GetChild(0).GetComponent<AudioSource>().audio.Play ();
 
-			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Idle_State;
+			PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Idle_State;
 			
 			DummyObstacleScript.isCutScene=false;
 
@@ -580,7 +580,7 @@ public partial class GameControl : MonoBehaviour {
 			if(!isSoundOFF)
 				audio.PlayOneShot(MissionClip);
 			
-			buttonclicked = Gamestates.INITIAL_MISSION_STATE;
+			gameState = Gamestates.INITIAL_MISSION_STATE;
 			
 			// Reset again after Level_Reset, while the ingame state is already replaced by the
 			// mission state.
@@ -603,7 +603,7 @@ public partial class GameControl : MonoBehaviour {
 			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
 			
-			buttonclicked = Gamestates.MAIN_MENU_STATE;
+			gameState = Gamestates.MAIN_MENU_STATE;
 		}
 		
 		GUI.EndGroup();
@@ -665,9 +665,9 @@ public partial class GameControl : MonoBehaviour {
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 			
 				if(!BubbleState)
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.LeftJump_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJump_State;
 				else
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.LeftJumpBubble_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJumpBubble_State;
 				
 				onceLoop=true;
 			}
@@ -677,9 +677,9 @@ public partial class GameControl : MonoBehaviour {
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.RightJump_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJump_State;
 				else
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.RightJumpBubble_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJumpBubble_State;
 
 				onceLoop=true;
 			}
@@ -690,9 +690,9 @@ public partial class GameControl : MonoBehaviour {
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.LeftJump_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJump_State;
 				else
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.LeftJumpBubble_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJumpBubble_State;
 
 				onceLoop=true;
 			}
@@ -702,9 +702,9 @@ public partial class GameControl : MonoBehaviour {
 					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
 				
 				if(!BubbleState)
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.RightJump_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJump_State;
 				else
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.RightJumpBubble_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJumpBubble_State;
 
 				onceLoop=true;
 			}

@@ -317,7 +317,7 @@ public partial class GameControl : MonoBehaviour {
 			
 			// The lanes are refreshed even outside play, but obstacles spawn only while in game
 			// and while the player is alive.
-			if(buttonclicked==Gamestates.INGAME_STATE  && iskilled==false){
+			if(gameState==Gamestates.INGAME_STATE  && iskilled==false){
 				generateObstacles(noOfObtstcles);
 				
 			}
@@ -360,10 +360,10 @@ public partial class GameControl : MonoBehaviour {
 		// The direction is judged against the x position read at the start of this frame.
 		// onceLoop1 lets the jump animation fire only once per new target.
 		if(newdir_x1 <playerPosX1 && onceLoop1==false){
-			PlayerAnimation.Button_Clicked=PlayerAnimation.Game_States.LeftJump_State;
+			PlayerAnimation.Animation_State=PlayerAnimation.Game_States.LeftJump_State;
 			onceLoop1=true;
 		}else if(newdir_x1 >playerPosX1 && onceLoop1==false){
-			PlayerAnimation.Button_Clicked=PlayerAnimation.Game_States.RightJump_State;
+			PlayerAnimation.Animation_State=PlayerAnimation.Game_States.RightJump_State;
 			onceLoop1=true;
 		}
 		

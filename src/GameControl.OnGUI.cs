@@ -12,7 +12,7 @@ public partial class GameControl : MonoBehaviour
 		                            Quaternion.identity,
 		                            new Vector3(Screen.width/1024.0f,Screen.height/768.0f, 1.0f)); 
 
-		switch (buttonclicked)
+		switch (gameState)
 		{
 		case Gamestates.SPLASH_SCREEN_STATE :
 			// The splash screen is shown for the first 3 seconds of real play time after launch.
@@ -32,7 +32,7 @@ public partial class GameControl : MonoBehaviour
 			{
 				ispuff = false;
 				loopOnceMenu = false;
-				buttonclicked = Gamestates.MAIN_MENU_STATE;
+				gameState = Gamestates.MAIN_MENU_STATE;
 			}
 			
 			currentTime = Time.time;						
@@ -191,7 +191,7 @@ public partial class GameControl : MonoBehaviour
 							}
                         }
 
-                        PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Lick_State;
+                        PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Lick_State;
                     }
 
                     FoodItemScript.FoodItemCounter = 0;
@@ -247,7 +247,7 @@ public partial class GameControl : MonoBehaviour
 					{
 						Player.transform.GetChild (0).GetComponent<AudioSource>().audio.Play();
 					}
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Lick_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Lick_State;
 					MushroomScript.mushroomCounter = 0;
 				}
 				
@@ -584,7 +584,7 @@ public partial class GameControl : MonoBehaviour
         loopOnceScreen = false;
         if (iskilled == false)
         {
-            buttonclicked = Gamestates.CHARACTER_ACHIEVED_STATE;
+            gameState = Gamestates.CHARACTER_ACHIEVED_STATE;
         }
     }
     void GreatMsgOff()

@@ -26,7 +26,7 @@ public partial class GameControl : MonoBehaviour {
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			// Clearing loopOnceScreen lets the next screen start its LeanTween intro again.
 			loopOnceScreen = false;
-			buttonclicked = Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE;
+			gameState = Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE;
 		}
 		if(GUI.Button(new Rect(600,660,224,92),string.Empty,Menu_BTN))
 		{
@@ -36,7 +36,7 @@ public partial class GameControl : MonoBehaviour {
 			iskilled = false;
 			GameControl.loopOnceMenu = false;	
 			achievementrecord = 0;
-			buttonclicked = Gamestates.MAIN_MENU_STATE;
+			gameState = Gamestates.MAIN_MENU_STATE;
 		}
 	}
 	
@@ -75,7 +75,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(600,630,224,92),string.Empty,Buy_BTN))//buy hearts
 		{
 			Resources.UnloadUnusedAssets();
-			buttonclicked = Gamestates.PURCHASE_STATE;
+			gameState = Gamestates.PURCHASE_STATE;
 			GameObject.Find("HeartGUI").GetComponent<HeartGUIScript>().enabled = false;
 		}
 		if(GUI.Button(new Rect(220,630,224,92),string.Empty,Restart_BTN))//back
@@ -86,13 +86,13 @@ public partial class GameControl : MonoBehaviour {
 			// screen; with none, it is straight to game over.
 			if(record > 0)
 			{
-				buttonclicked = Gamestates.BUY_CONFIRMATION_STATE;
+				gameState = Gamestates.BUY_CONFIRMATION_STATE;
 			}
 			else
 			{
 				if(!isSoundOFF)
 					GameOverSound.GetComponent<AudioSource>().audio.Play();
-				buttonclicked = Gamestates.GAMEOVER_STATE;
+				gameState = Gamestates.GAMEOVER_STATE;
 			}
 		}
 		GUI.EndGroup();
@@ -143,13 +143,13 @@ public partial class GameControl : MonoBehaviour {
 				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
 			if(record > 0)
 			{
-				buttonclicked = Gamestates.BUY_CONFIRMATION_STATE;
+				gameState = Gamestates.BUY_CONFIRMATION_STATE;
 			}
 			else
 			{
 				if(!isSoundOFF)
 					GameOverSound.GetComponent<AudioSource>().audio.Play();
-				buttonclicked = Gamestates.GAMEOVER_STATE;
+				gameState = Gamestates.GAMEOVER_STATE;
 			}
 		}
 	}
@@ -186,11 +186,11 @@ public partial class GameControl : MonoBehaviour {
 				// them.
 				if(DiamondScript.DiamondCounter==0)
 				{
-					buttonclicked = Gamestates.PURCHASE_STATE;
+					gameState = Gamestates.PURCHASE_STATE;
 				}
 				else
 				{
-					buttonclicked = Gamestates.REDEEM_STATE;
+					gameState = Gamestates.REDEEM_STATE;
 				}
 			}
 		}
@@ -389,12 +389,12 @@ public partial class GameControl : MonoBehaviour {
 			// menu.
 			if(isInGame)
 			{
-				buttonclicked = Gamestates.INGAME_STATE;
+				gameState = Gamestates.INGAME_STATE;
 			}
 			else
 			{
 				GameControl.loopOnceMenu = false;	
-				buttonclicked = Gamestates.MAIN_MENU_STATE;
+				gameState = Gamestates.MAIN_MENU_STATE;
 			}
 		}
 		GUI.EndGroup();
@@ -439,7 +439,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			GameControl.loopOnceMenu = false;
 			Resources.UnloadUnusedAssets();
-			buttonclicked = Gamestates.MAIN_MENU_STATE;
+			gameState = Gamestates.MAIN_MENU_STATE;
 		}
 	}
 
@@ -547,9 +547,9 @@ public partial class GameControl : MonoBehaviour {
 			{
 				Instantiate(WoodIntro, new Vector3 (5,0.3f,0),Quaternion.Euler(0,0,0));
 				Player.GetComponent<IntroPlayerScript>().enabled = true;
-				buttonclicked = Gamestates.FORCE_INTRO_STATE;
+				gameState = Gamestates.FORCE_INTRO_STATE;
 			}else{
-				buttonclicked = Gamestates.INGAME_STATE;
+				gameState = Gamestates.INGAME_STATE;
 				if(!SharedInstance.IsPauseButton)
 				{
 					Invoke("FirstMsgOFF",2);

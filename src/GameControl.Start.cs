@@ -146,7 +146,7 @@ public partial class GameControl : MonoBehaviour {
 	
 	
 		// The game opens on the splash screen state.
-		buttonclicked = GameControl.Gamestates.SPLASH_SCREEN_STATE;
+		gameState = GameControl.Gamestates.SPLASH_SCREEN_STATE;
 	
 		
 		

@@ -198,7 +198,7 @@ public void DrawIntro()
 										PlayerPrefs.SetInt("ForceIntroValue1",1);
 										
 									}
-									PlayerAnimation.Button_Clicked=PlayerAnimation.Game_States.Lick_State;
+									PlayerAnimation.Animation_State=PlayerAnimation.Game_States.Lick_State;
 												  		
 								}
 						
@@ -282,23 +282,23 @@ public void DrawIntro()
 			
 				// When the count reaches the stored record, the game over sound plays once,
 				// because the state check stops it from matching again.
-				if(counter10==@record && buttonclicked != Gamestates.GAMEOVER_STATE)
+				if(counter10==@record && gameState != Gamestates.GAMEOVER_STATE)
 				{
 					// The sound plays only when isSoundOFF is false.
 					if(!isSoundOFF){GameOverSound.GetComponent<AudioSource>().audio.Play();}
-					buttonclicked = Gamestates.GAMEOVER_STATE;
+					gameState = Gamestates.GAMEOVER_STATE;
 				}
 				
 		 }
 	}
-		if(buttonclicked==Gamestates.INGAME_STATE||buttonclicked==Gamestates.FORCE_INTRO_STATE)
+		if(gameState==Gamestates.INGAME_STATE||gameState==Gamestates.FORCE_INTRO_STATE)
 		{
-				if(PlayerAnimation.Button_Clicked!=PlayerAnimation.Game_States.Die_State_Flat
-					&&PlayerAnimation.Button_Clicked!=PlayerAnimation.Game_States.Soul_State
-				    &&PlayerAnimation.Button_Clicked!=PlayerAnimation.Game_States.Die_State_Burn
-					&&PlayerAnimation.Button_Clicked!=PlayerAnimation.Game_States.Resurrect_State
-					&& buttonclicked!=Gamestates.INITIAL_MISSION_STATE
-					&& buttonclicked!=Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
+				if(PlayerAnimation.Animation_State!=PlayerAnimation.Game_States.Die_State_Flat
+					&&PlayerAnimation.Animation_State!=PlayerAnimation.Game_States.Soul_State
+				    &&PlayerAnimation.Animation_State!=PlayerAnimation.Game_States.Die_State_Burn
+					&&PlayerAnimation.Animation_State!=PlayerAnimation.Game_States.Resurrect_State
+					&& gameState!=Gamestates.INITIAL_MISSION_STATE
+					&& gameState!=Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
 				{
 						Swipe_Control("Tap");
 				}
@@ -310,7 +310,7 @@ public void DrawIntro()
 		if (Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
 					
-				if(buttonclicked == Gamestates.INGAME_STATE)
+				if(gameState == Gamestates.INGAME_STATE)
 					{
 							if (!IsPauseButton)
 							{
@@ -323,56 +323,56 @@ public void DrawIntro()
 		}
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-				if(buttonclicked == Gamestates.MAIN_MENU_STATE)
+				if(gameState == Gamestates.MAIN_MENU_STATE)
 					{
-							buttonclicked = Gamestates.QUIT_STATE;
+							gameState = Gamestates.QUIT_STATE;
 					}
 		}
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
-					if(buttonclicked == Gamestates.INITIAL_MISSION_STATE)
+					if(gameState == Gamestates.INITIAL_MISSION_STATE)
 				  	{ 
 							loopOnceMenu = false ;
-							buttonclicked = Gamestates.MAIN_MENU_STATE ; 
+							gameState = Gamestates.MAIN_MENU_STATE ; 
 					}
 		 }
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
-					if(buttonclicked == Gamestates.INTRO_STATE)
+					if(gameState == Gamestates.INTRO_STATE)
 					{
 							if(windowNos == 8)
 								CloseScene8();
 							loopOnceMenu = false ;
-							buttonclicked = Gamestates.MAIN_MENU_STATE;  
+							gameState = Gamestates.MAIN_MENU_STATE;  
 					}
 		 }
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-					if(buttonclicked == Gamestates.CHARACTER_ACHIEVED_STATE)
+					if(gameState == Gamestates.CHARACTER_ACHIEVED_STATE)
 					{
 							loopOnceScreen = false;
-							buttonclicked = Gamestates.QUIT_STATE;
+							gameState = Gamestates.QUIT_STATE;
 					}
 		}
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-					if(buttonclicked == Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
+					if(gameState == Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE)
 					{	
 							loopOnceScreen = false;
-							buttonclicked = Gamestates.CHARACTER_ACHIEVED_STATE;
+							gameState = Gamestates.CHARACTER_ACHIEVED_STATE;
 					}
 		}
 					
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
-					if(buttonclicked == Gamestates.REDEEM_STATE)
+					if(gameState == Gamestates.REDEEM_STATE)
 					{
 							loopOnceScreen = false;
-							buttonclicked = Gamestates.QUIT_STATE;
+							gameState = Gamestates.QUIT_STATE;
 					}
 		 }
 
@@ -381,67 +381,67 @@ public void DrawIntro()
 					// The QUIT check comes after the earlier handlers, so a state they just set
 					// can fall straight through here. This happens only when isQuit is already
 					// true.
-					if(buttonclicked == Gamestates.QUIT_STATE && isQuit==true)
+					if(gameState == Gamestates.QUIT_STATE && isQuit==true)
 					{
 							if(isInGame)
 							{
-									buttonclicked = Gamestates.INGAME_STATE;
+									gameState = Gamestates.INGAME_STATE;
 							}
 							else
 							{
 									isQuit = false;
 									loopOnceMenu = false;
-									buttonclicked = Gamestates.MAIN_MENU_STATE;															
+									gameState = Gamestates.MAIN_MENU_STATE;															
 							}
 					}
 		}
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
-					if(buttonclicked == Gamestates.SETTINGS_STATE)
+					if(gameState == Gamestates.SETTINGS_STATE)
 					{
 							if(isInGame)
 							{
-									buttonclicked = Gamestates.INGAME_STATE;
+									gameState = Gamestates.INGAME_STATE;
 							}
 							else
 							{
 									loopOnceMenu = false;
-									buttonclicked = Gamestates.MAIN_MENU_STATE;														
+									gameState = Gamestates.MAIN_MENU_STATE;														
 							}
 					}
 		 }
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
-							if(buttonclicked == Gamestates.GAMEOVER_STATE)
+							if(gameState == Gamestates.GAMEOVER_STATE)
 						  	{
 									loopOnceMenu = false ;
-									buttonclicked = Gamestates.MAIN_MENU_STATE ; 
+									gameState = Gamestates.MAIN_MENU_STATE ; 
 							}
 		   
 		 }
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		 {
 		           			
-							if(buttonclicked == Gamestates.CREDITS_STATE)
+							if(gameState == Gamestates.CREDITS_STATE)
 						  	{
 									loopOnceMenu = false ;
-									buttonclicked = Gamestates.MAIN_MENU_STATE ;  
+									gameState = Gamestates.MAIN_MENU_STATE ;  
 							}
 		  }
 		
 		if(Input.GetKeyDown(KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-					if(buttonclicked == Gamestates.ACHIEVEMENT_STATE)
+					if(gameState == Gamestates.ACHIEVEMENT_STATE)
 		         	{
 							loopOnceMenu = false ;
-							buttonclicked = Gamestates.MAIN_MENU_STATE ; 
+							gameState = Gamestates.MAIN_MENU_STATE ; 
 					}
         }
 		
 		if(Input.GetKeyDown (KeyCode.Escape) || Application.isEditor && Input.GetKeyDown(KeyCode.LeftArrow))
 		{
-            if (buttonclicked == Gamestates.SPLASH_SCREEN_STATE)
+            if (gameState == Gamestates.SPLASH_SCREEN_STATE)
 		    {
                         Application.Quit();
             }
@@ -468,11 +468,11 @@ public void DrawIntro()
 		{
 				// The flags are only ever set here, never cleared. Code elsewhere is expected to
 				// consume them on resume.
-				if(buttonclicked == Gamestates.INGAME_STATE && !isGameOver)
+				if(gameState == Gamestates.INGAME_STATE && !isGameOver)
 				{
 					isInterrupt = true;
 				}
-				if(buttonclicked==Gamestates.INTRO_STATE)
+				if(gameState==Gamestates.INTRO_STATE)
 				{
 					isInterruptIntro =true; 
 				}
@@ -1057,7 +1057,7 @@ public void DrawIntro()
 								FoodItemTemp = Instantiate(FoodItem[i], new Vector3(FoodItemPOS.x, FoodItemPOS.y + 0.02f, FoodItemPOS.z), Quaternion.Euler (0,180,0)) as GameObject;
 				}
 				
-					if(buttonclicked==Gamestates.FORCE_INTRO_STATE)
+					if(gameState==Gamestates.FORCE_INTRO_STATE)
 					{
 						// In the forced intro, each food tile is recorded in order. DrawIntro then
 						// points the arrow at entries 0 to 4 as the collected count rises, so this

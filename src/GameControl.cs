@@ -186,7 +186,7 @@ public partial class GameControl : MonoBehaviour
 	bool onlyOnce10;
 
 	
-	public static Gamestates buttonclicked;
+	public static Gamestates gameState;
 	
 	
 	//Audio Clips

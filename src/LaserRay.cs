@@ -83,7 +83,7 @@ public class LaserRay : MonoBehaviour
             islasertriggered = true;
             if (GameControl.SharedInstance.BubbleState)
             {
-                PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Bubble_Burst_State;
+                PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Bubble_Burst_State;
                 GameControl.isMushroom = false;
                 // Sound plays only when isSoundOFF is false.
                 if (!(GameControl.isSoundOFF))
@@ -94,7 +94,7 @@ public class LaserRay : MonoBehaviour
             }//bubble state
             else
             {
-                PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Die_State_Burn;
+                PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Die_State_Burn;
                 if (!(GameControl.isSoundOFF))
                 {
                     GameControl.SharedInstance.FrogDieLaserSound.GetComponent<AudioSource>().audio.Play();

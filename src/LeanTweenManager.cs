@@ -373,7 +373,7 @@ public class LeanTweenManager : MonoBehaviour
 		GameObject.Find("CarrotGUI4").GetComponent<MeshRenderer>().enabled = true;
 		GameObject.Find("CarrotGUI5").GetComponent<MeshRenderer>().enabled = true;
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.secondJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.LeftJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.LeftJump_State;
 		GameControl.windowNos = 8;
 		GameControl.loopOnce = false;
 		GameControl.firstPlay = false;
@@ -387,7 +387,7 @@ public class LeanTweenManager : MonoBehaviour
 	void delayAnimation()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.thirdJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.RightJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.RightJump_State;
 		if(!GameControl.SharedInstance.IsPauseButton)
 		{
 			Invoke("Food1", 1f);				
@@ -396,7 +396,7 @@ public class LeanTweenManager : MonoBehaviour
 	void Food1()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.fourthJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.LeftJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.LeftJump_State;
 		x1 = 0;
 		z1 = 0.8f;
 		if(!GameControl.SharedInstance.IsPauseButton)
@@ -413,7 +413,7 @@ public class LeanTweenManager : MonoBehaviour
 	void Food2()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.fifthJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.LeftJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.LeftJump_State;
 		x1 = 2.2f;
 		z1 = 0;
 		if(!GameControl.SharedInstance.IsPauseButton)
@@ -429,7 +429,7 @@ public class LeanTweenManager : MonoBehaviour
 	void Food3()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.sixthJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.LeftJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.LeftJump_State;
 		x1 = -1.1f;
 		z1 = 1.6f;
 		if(!GameControl.SharedInstance.IsPauseButton)
@@ -445,7 +445,7 @@ public class LeanTweenManager : MonoBehaviour
 	void Food4()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.seventhJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.LeftJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.LeftJump_State;
 		x1 = -2.2f;
 		z1 = -1.6f;
 		if(!GameControl.SharedInstance.IsPauseButton)
@@ -461,7 +461,7 @@ public class LeanTweenManager : MonoBehaviour
 	void backToNormal()
 	{
 		DummyPlayerScript.frogJump = DummyPlayerScript.FrogStates.eighthJumpState;
-		PlayerAnimation.Button_Clicked =  PlayerAnimation.Game_States.RightJump_State;
+		PlayerAnimation.Animation_State =  PlayerAnimation.Game_States.RightJump_State;
 		x1 = 1.1f;
 		z1 = -0.8f;
 		if(!GameControl.SharedInstance.IsPauseButton)

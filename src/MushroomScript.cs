@@ -36,7 +36,7 @@ public class MushroomScript : MonoBehaviour {
 				}
 			}
 			Destroy (gameObject);
-			PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Lick_State;	
+			PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Lick_State;	
 		}					
 	}
 }

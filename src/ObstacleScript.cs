@@ -298,7 +298,7 @@ public class ObstacleScript : MonoBehaviour {
 					{
 						GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().Play();
 					}
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Bubble_Burst_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Bubble_Burst_State;
 				}
 				
 				else
@@ -311,7 +311,7 @@ public class ObstacleScript : MonoBehaviour {
 					// Cancelling Statechange stops the pending state switch on GameControl from
 					// overriding the death state.
 					GameObject.Find("Main Camera").GetComponent<GameControl>().CancelInvoke("Statechange");
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Die_State_Flat;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Die_State_Flat;
 				}
 			}
 			else if(thisObjName == "Rockets(Clone)")
@@ -326,7 +326,7 @@ public class ObstacleScript : MonoBehaviour {
 					{
 						GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().Play();
 					}
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Bubble_Burst_State;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Bubble_Burst_State;
 				}
 				else
 				{
@@ -335,7 +335,7 @@ public class ObstacleScript : MonoBehaviour {
 						GameControl.SharedInstance.FrogDieArrowSound.GetComponent<AudioSource>().Play();
 					}
 					GameObject.Find("Main Camera").GetComponent<GameControl>().CancelInvoke("Statechange");
-					PlayerAnimation.Button_Clicked = PlayerAnimation.Game_States.Die_State_Burn;
+					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Die_State_Burn;
 					GameControl.SharedInstance.obstacleType = 0;
 				}
 			}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class PlayerAnimation : MonoBehaviour {
 	/// <summary>
-	/// Button_Clicked holds one of these states, and Update drives one case per frame. Each case
+	/// Animation_State holds one of these states, and Update drives one case per frame. Each case
 	/// sets which child MeshRenderers are visible and advances that state's own float frame cursor.
 	/// </summary>
 	public enum Game_States{ Idle_State, RightJump_State,LeftJump_State,Die_State_Burn,Die_State_Flat,TapBird_State,Soul_State,RightJumpBubble_State,LeftJumpBubble_State,Bubble_Idle_State,Bubble_Burst_State,Lick_State,UIJump_State,Resurrect_State};
@@ -52,7 +52,7 @@ public class PlayerAnimation : MonoBehaviour {
 	static public Texture2D images;
 	static public Texture2D jelly_images;
 	private float y;
-	static public Game_States Button_Clicked;
+	static public Game_States Animation_State;
 	// Use this for initialization
 	void Awake () {
 		// The loop loads Animation1 to Animation156 into list slots 0 to 155. Slot n therefore
@@ -68,7 +68,7 @@ public class PlayerAnimation : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		switch (Button_Clicked) {
+		switch (Animation_State) {
 		case Game_States.Idle_State :
 				onlyOnce=false;
 				y = 0.0f;
@@ -172,11 +172,11 @@ public class PlayerAnimation : MonoBehaviour {
                 // The sound plays only while sound is on, the idle sub-loop is 1 and the game is in
                 // play.
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-					Button_Clicked = Game_States.Idle_State;
+					Animation_State = Game_States.Idle_State;
 				}
 			break;
 		case Game_States.LeftJump_State :
@@ -199,11 +199,11 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff4=14;
 				counter6=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-					Button_Clicked = Game_States.Idle_State;
+					Animation_State = Game_States.Idle_State;
 				}
 			break;
 		case Game_States.Die_State_Burn :
@@ -229,7 +229,7 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff7=53;
 				counter8=0;
 				transform.GetChild (1).GetComponent<MeshRenderer> ().enabled = false;
-				Button_Clicked=Game_States.Soul_State;
+				Animation_State=Game_States.Soul_State;
 			}
 			break;
 		case Game_States.Die_State_Flat:
@@ -254,7 +254,7 @@ public class PlayerAnimation : MonoBehaviour {
 					counter7 = 0;
 					transform.GetChild (4).GetComponent<MeshRenderer> ().enabled = false;
 					transform.GetChild (5).GetComponent<MeshRenderer> ().enabled = false;
-					Button_Clicked = Game_States.Soul_State;
+					Animation_State = Game_States.Soul_State;
 				}
 				break;
 		case Game_States.TapBird_State :
@@ -300,7 +300,7 @@ public class PlayerAnimation : MonoBehaviour {
 				// keeps replaying from frame 80. Some other code must clear iskilled before the
 				// character returns to idle.
 				if(!GameControl.SharedInstance.iskilled){
-					    Button_Clicked = Game_States.Idle_State;
+					    Animation_State = Game_States.Idle_State;
 					    DummyObstacleScript.isCutScene = false;
 				}
 			}
@@ -325,14 +325,14 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff13=130;
 				counter14=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
 				if(!GameControl.SharedInstance.BubbleState){
-						Button_Clicked = Game_States.Idle_State;
+						Animation_State = Game_States.Idle_State;
 				}else{
-						Button_Clicked = Game_States.Bubble_Idle_State;
+						Animation_State = Game_States.Bubble_Idle_State;
 				}
 			}
 			break;
@@ -355,11 +355,11 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff9=94;
 				counter10=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-					Button_Clicked = Game_States.Bubble_Idle_State;
+					Animation_State = Game_States.Bubble_Idle_State;
 				}
 			break;
 		case Game_States.RightJumpBubble_State :
@@ -380,11 +380,11 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff10=115;
 				counter11=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-					Button_Clicked = Game_States.Bubble_Idle_State;
+					Animation_State = Game_States.Bubble_Idle_State;
 				}
 			break;
 		case Game_States.Bubble_Burst_State :
@@ -407,11 +407,11 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff11=86;
 				counter12=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-				Button_Clicked = Game_States.Idle_State;
+				Animation_State = Game_States.Idle_State;
 			}
 			// This runs every frame of the burst, not only at the end, so BubbleState is already
 			// false when Lick_State next checks it.
@@ -533,11 +533,11 @@ public class PlayerAnimation : MonoBehaviour {
 				roundoff14=142;
 				counter15=0;
                 if (!GameControl.isSoundOFF && no == 1) {
-					if(GameControl.buttonclicked==GameControl.Gamestates.INGAME_STATE){
+					if(GameControl.gameState==GameControl.Gamestates.INGAME_STATE){
 				   		transform.GetChild(0).audio.Play();
 				      }
 				   }
-					Button_Clicked = Game_States.Idle_State;
+					Animation_State = Game_States.Idle_State;
 				}
 			break;
 		case Game_States.Resurrect_State:
@@ -559,7 +559,7 @@ public class PlayerAnimation : MonoBehaviour {
 				if (MuscularZombieWalk.index>=26) {
 					transform.GetChild (9).GetComponent<MeshRenderer> ().enabled = false;
 					transform.GetChild (9).GetComponent<MuscularZombieWalk>().enabled=false;
-					Button_Clicked = Game_States.Idle_State;
+					Animation_State = Game_States.Idle_State;
 					no=4;
 					MuscularZombieWalk.index=0;
 				}
@@ -578,18 +578,18 @@ public class PlayerAnimation : MonoBehaviour {
 				// loopOnceScreen is cleared before the state change so that GameControl can set up
 				// the new screen.
 				GameControl.loopOnceScreen=false;
-				GameControl.buttonclicked =GameControl.Gamestates.REDEEM_STATE;
+				GameControl.gameState =GameControl.Gamestates.REDEEM_STATE;
 				
 			}
 		}else{
 			 if(GameControl.SharedInstance.isredeem){
 				GameControl.loopOnceScreen=false;
-				GameControl.buttonclicked =GameControl.Gamestates.PRE_PURCHASE_STATE;
+				GameControl.gameState =GameControl.Gamestates.PRE_PURCHASE_STATE;
 			}else{
 				if(!GameControl.isSoundOFF){
 					GameControl.SharedInstance.GameOverSound.GetComponent<AudioSource>().audio.Play();
 				}
-				GameControl.buttonclicked =GameControl.Gamestates.GAMEOVER_STATE;
+				GameControl.gameState =GameControl.Gamestates.GAMEOVER_STATE;
 			}
 		}
 	}

@@ -128,7 +128,7 @@ public static class Program
 		GameObject frog = EngineHost.Objects.FirstOrDefault(o => o.name == "Player");
 		Vector3 p = frog != null ? frog.transform.position : Vector3.zero;
 		output.WriteLine("t={0:0.00} {1} score={2} hearts={3} frog=({4:0.##}, {5:0.##}, {6:0.##}) sounds: {7}",
-			Time.time, GameControl.buttonclicked, ColliderScript.Score, DiamondScript.DiamondCounter, p.x, p.y, p.z, string.Join(" ", EngineHost.Sounds));
+			Time.time, GameControl.gameState, ColliderScript.Score, DiamondScript.DiamondCounter, p.x, p.y, p.z, string.Join(" ", EngineHost.Sounds));
 		foreach (string line in EngineHost.Output)
 			output.WriteLine(line);
 		EngineHost.Sounds.Clear();
