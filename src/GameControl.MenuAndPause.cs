@@ -465,53 +465,53 @@ public partial class GameControl : MonoBehaviour
 		record = achievedanimal;
 		
 		// The first step adds 205, so icon i sits at 93+205·i. Icon 0 is at 93 and icon 1 at 298.
-		int x1 = -112;
-		int x = -113;
+		int iconX = -112;
+		int tickX = -113;
 		
-		int y = -112;
-		var view_pageWidow5 = new Rect(88, 4, 826, 481);
+		int lockX = -112;
+		var view_pageWindow5 = new Rect(88, 4, 826, 481);
 		var scroll_pageWindow5 = new Rect(89, 0, 5106, 466);
-		scrollPosition_Flappy_Bird = GUI.BeginScrollView(view_pageWidow5, scrollPosition_Flappy_Bird, scroll_pageWindow5);
+		scrollPosition_Flappy_Bird = GUI.BeginScrollView(view_pageWindow5, scrollPosition_Flappy_Bird, scroll_pageWindow5);
 
 		for(int i=0;i<25;i++)
 		{
-			x1 = x1 + 205; 
-			GUI.DrawTexture(new Rect(x1,180,192,217),CharacterIcon[i]);
+			iconX = iconX + 205; 
+			GUI.DrawTexture(new Rect(iconX,180,192,217),CharacterIcon[i]);
 		}
 		
 		for(int j=0;j<record;j++)
 		{
-			x = x + 205; 
+			tickX = tickX + 205; 
 			// The tick sits 12 px left of each unlocked icon's edge.
-			GUI.DrawTexture(new Rect(x-15+3,174,50,50),TickIcon);
+			GUI.DrawTexture(new Rect(tickX-15+3,174,50,50),TickIcon);
 		}
 		
 		if(record != 0)
 		{
             // Locks start at the first locked index. For record 3 the first overlay is at
             // 615+109=724, 16 px inside icon 3, which starts at 708.
-            y = record * 205;
+            lockX = record * 205;
             for (int i = record; i < 25; i++)
 			{
                 // The overlay is drawn half transparent, then the colour is restored so the lock
                 // and later controls draw opaque.
                 GUI.color = new Color(1, 1, 1, 0.5f);
-                GUI.DrawTexture(new Rect((float)(y + 109), 198, 159, 131), Black_BackGround);
+                GUI.DrawTexture(new Rect(lockX + 109, 198, 159, 131), Black_BackGround);
                 GUI.color = new Color(1, 1, 1, 1.0f);
-                GUI.DrawTexture(new Rect((float)(y + 136), 214, 112, 100), Lock);
-                y = y + 205;
+                GUI.DrawTexture(new Rect(lockX + 136, 214, 112, 100), Lock);
+                lockX = lockX + 205;
             }
 		}
 		else
 		{
-            y = record * 205;
+            lockX = record * 205;
             for (int i = record; i < 25; i++)
 			{
 				GUI.color = new Color(1,1,1,0.5f);
-                GUI.DrawTexture(new Rect((float)(y + 109), 198, 159, 131), Black_BackGround);
+                GUI.DrawTexture(new Rect(lockX + 109, 198, 159, 131), Black_BackGround);
 				GUI.color = new Color(1,1,1,1.0f);
-                GUI.DrawTexture(new Rect((float)(y + 136), 214, 112, 100), Lock);
-				y = y + 205;
+                GUI.DrawTexture(new Rect(lockX + 136, 214, 112, 100), Lock);
+				lockX = lockX + 205;
 			}
 		}
 		GUI.EndScrollView();
@@ -777,8 +777,8 @@ public partial class GameControl : MonoBehaviour
 	
 	private void Flappy_Bird_Window4(int Window) {
 		// The first step adds 178, so icon i sits at 66+178·i.
-		int x1 = -112;
-		int y=-112;
+		int iconX = -112;
+		int lockX=-112;
 		var view_pageWindow4 = new Rect(0, -199, 771, 476);
 
 		var scroll_pageWindow4 = new Rect(0, 0, 4506, 460);
@@ -788,33 +788,33 @@ public partial class GameControl : MonoBehaviour
 
 		for(int i=0;i<25;i++)
 		{
-			x1 = x1 + 178; 
-			GUI.DrawTexture(new Rect(x1,220,128,145),CharacterIcon[i]);
+			iconX = iconX + 178; 
+			GUI.DrawTexture(new Rect(iconX,220,128,145),CharacterIcon[i]);
 		}
 		if(record != 0)
 		{
             // The overlay for the first locked icon starts 11 px inside it. Example: record 2 puts
             // it at 356+77=433, with the icon at 422.
-            y = record * 178;
+            lockX = record * 178;
             for (int i = record; i < 25; i++)
             {
                 GUI.color = new Color(1, 1, 1, 0.5f);
-                GUI.DrawTexture(new Rect((float)(y + 77), 232, 106, 88), Black_BackGround);
+                GUI.DrawTexture(new Rect(lockX + 77, 232, 106, 88), Black_BackGround);
                 GUI.color = new Color(1, 1, 1, 1.0f);
-                GUI.DrawTexture(new Rect((float)(y + 75), 223, 112, 100), Lock);
-                y = y + 178;
+                GUI.DrawTexture(new Rect(lockX + 75, 223, 112, 100), Lock);
+                lockX = lockX + 178;
             }
 		}
 		else
 		{
-            y = record * 178;
+            lockX = record * 178;
             for (int i = record; i < 25; i++)
             {
                 GUI.color = new Color(1, 1, 1, 0.5f);
-                GUI.DrawTexture(new Rect((float)(y + 77), 232, 106, 88), Black_BackGround);
+                GUI.DrawTexture(new Rect(lockX + 77, 232, 106, 88), Black_BackGround);
                 GUI.color = new Color(1, 1, 1, 1.0f);
-                GUI.DrawTexture(new Rect((float)(y + 77), 223, 112, 100), Lock);
-                y = y + 178;
+                GUI.DrawTexture(new Rect(lockX + 77, 223, 112, 100), Lock);
+                lockX = lockX + 178;
             }
 		}
 		GUI.EndScrollView();

@@ -185,33 +185,33 @@ public partial class GameControl : MonoBehaviour {
 	
 	void Flappy_Bird_Window2(int Window)
 	{
-		int d=(-112);
-		int e=(-113);
-		int g=(-112);
-		int h=(-26);
+		int iconX=-112;
+		int tickX=-113;
+		int lockX=-112;
+		int highlightX=-26;
 		Rect scrollViewRect = new Rect (  3, 60, 983,  277 ); 
-		Rect contentRect = new Rect ( 11, 198,  (4027), (259) );
+		Rect contentRect = new Rect ( 11, 198,  4027, 259 );
 
 		scrollPosition_Flappy_Bird = GUI.BeginScrollView (scrollViewRect, scrollPosition_Flappy_Bird, contentRect,false,false);
 
 		for(int i =0;i<25;i++)
 		{
 			
-			d+= 160;
-			GUI.DrawTexture (new Rect(d,213,128,145), CharacterIcon[i]);
+			iconX+= 160;
+			GUI.DrawTexture (new Rect(iconX,213,128,145), CharacterIcon[i]);
 		}
 		for(int j =0;j<record;j++)
 		{
-			e+= 160;
-			GUI.DrawTexture (new Rect(e-15,204,50,50), TickIcon);
+			tickX+= 160;
+			GUI.DrawTexture (new Rect(tickX-15,204,50,50), TickIcon);
 		}
 		for(int i =0;i<25;i++)
 		{
 			if(record==i)
 			{
-				GUI.DrawTexture (new Rect(h+60,195,156,179), CharacterIcon[record]);
+				GUI.DrawTexture (new Rect(highlightX+60,195,156,179), CharacterIcon[record]);
 				
-				GUI.DrawTexture (new Rect(h+50,179,176,173), Nextmission);
+				GUI.DrawTexture (new Rect(highlightX+50,179,176,173), Nextmission);
 				// The texture width is changed after the first draw, so every later frame draws
 				// Nextmission at the reduced width.
 				if(Nextmission.width==176)
@@ -219,38 +219,38 @@ public partial class GameControl : MonoBehaviour {
 					Nextmission.width=120;
 				}
 				
-				h+=160;
+				highlightX+=160;
 			}
 			else
 			{
-				h+=160;
+				highlightX+=160;
 			}
 		}
 			
 		
 		if(record!=0)
 		{
-			g= (record+1) * 160;
+			lockX= (record+1) * 160;
 			for(int j =record;j<25;j++)
 			{
 				GUI.color = new Color(1, 1, 1, 0.5f);
-				GUI.DrawTexture (new Rect(g+58,224,108,89), Black_BackGround);
+				GUI.DrawTexture (new Rect(lockX+58,224,108,89), Black_BackGround);
 				GUI.color = new Color(1, 1, 1, 1.0f);
-				GUI.DrawTexture(new Rect(g+58,217,112,100),Lock);
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
 				
-				g+= 160;
+				lockX+= 160;
 			}
 		}
 		else{
-			g= (record+1) * 160;
+			lockX= (record+1) * 160;
 			for(int j =record;j<25;j++)
 			{
 				GUI.color = new Color(1, 1, 1, 0.5f);
-				GUI.DrawTexture (new Rect(g+58,224,108,89), Black_BackGround);
+				GUI.DrawTexture (new Rect(lockX+58,224,108,89), Black_BackGround);
 				GUI.color = new Color(1, 1, 1, 1.0f);
-				GUI.DrawTexture(new Rect(g+58,217,112,100),Lock);
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
 				
-				g+= 160;
+				lockX+= 160;
 			}
 		}
 		
@@ -410,25 +410,25 @@ public partial class GameControl : MonoBehaviour {
 	}
 	void Flappy_Bird_Window1(int Window)
 	{
-		int d=(-112);
-		int e=(-113);
-		int g=(-112);
-		int h=(-26);
+		int iconX=-112;
+		int tickX=-113;
+		int lockX=-112;
+		int highlightX=-26;
 		Rect scrollViewRect = new Rect (  3, 70, 1003,  317 ); 
-		Rect contentRect = new Rect ( 11, 158,  (4032), (303) );
+		Rect contentRect = new Rect ( 11, 158,  4032, 303 );
 
 		scrollPosition_Flappy_Bird = GUI.BeginScrollView (scrollViewRect, scrollPosition_Flappy_Bird, contentRect,false,false);
 		
 		for(int i =0;i<25;i++)
 		{
 			
-			d+= 160;
-			GUI.DrawTexture (new Rect(d,213,128,145), CharacterIcon[i]);
+			iconX+= 160;
+			GUI.DrawTexture (new Rect(iconX,213,128,145), CharacterIcon[i]);
 		}
 		for(int j =0;j<record ;j++)
 		{
-			e+= 160;
-			GUI.DrawTexture (new Rect(e-15,204,50,50), TickIcon);
+			tickX+= 160;
+			GUI.DrawTexture (new Rect(tickX-15,204,50,50), TickIcon);
 		}
 		for(int i =1;i<=25;i++)
 		{
@@ -436,18 +436,18 @@ public partial class GameControl : MonoBehaviour {
 			{
 				// record runs 1 to 25 in this loop, so record-1 indexes the just-unlocked icon; a
 				// record of 0 draws no highlight.
-				GUI.DrawTexture (new Rect(h+45+14,195,156,179), CharacterIcon[record-1]);
+				GUI.DrawTexture (new Rect(highlightX+45+14,195,156,179), CharacterIcon[record-1]);
 				
-				GUI.DrawTexture (new Rect(h+40+14,179,168,167), Unlocked);
+				GUI.DrawTexture (new Rect(highlightX+40+14,179,168,167), Unlocked);
 				
-				GUI.DrawTexture (new Rect(h+34+12,181,50,50), TickIcon);
+				GUI.DrawTexture (new Rect(highlightX+34+12,181,50,50), TickIcon);
 				
-				h+=160;
+				highlightX+=160;
 				
 			}
 			else
 			{
-				h+=160;
+				highlightX+=160;
 			}
 		}
 
@@ -456,27 +456,27 @@ public partial class GameControl : MonoBehaviour {
 		{
 			// Locks start at slot record here but at record+1 on the mission screen, because that
 			// screen highlights the upcoming character at slot record.
-			g= (record) * 160;
+			lockX= record * 160;
 			for(int j =record;j<25;j++)
 			{
 				GUI.color = new Color(1, 1, 1, 0.5f);
-				GUI.DrawTexture (new Rect(g+58,224,108,89), Black_BackGround);
+				GUI.DrawTexture (new Rect(lockX+58,224,108,89), Black_BackGround);
 				GUI.color = new Color(1, 1, 1, 1.0f);
-				GUI.DrawTexture(new Rect(g+58,217,112,100),Lock);
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
 				
-				g+= 160;
+				lockX+= 160;
 			}
 		}
 		else{
-			g= (record) * 160;
+			lockX= record * 160;
 			for(int j =record;j<25;j++)
 			{
 				GUI.color = new Color(1, 1, 1, 0.5f);
-				GUI.DrawTexture (new Rect(g+58,224,108,89), Black_BackGround);
+				GUI.DrawTexture (new Rect(lockX+58,224,108,89), Black_BackGround);
 				GUI.color = new Color(1, 1, 1, 1.0f);
-				GUI.DrawTexture(new Rect(g+58,217,112,100),Lock);
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
 				
-				g+= 160;
+				lockX+= 160;
 			}
 		}
 		GUI.EndScrollView();

@@ -590,10 +590,10 @@ public partial class GameControl : MonoBehaviour {
 	
 	void Flappy_Bird_Window(int Window)
 	{
-		int xpos = -112;
-		int xpos1 = -113;
-		int ypos1 = -112;
-		int buyScrollY = -26;
+		int iconX = -112;
+		int tickX = -113;
+		int lockX = -112;
+		int highlightX = -26;
 		Rect rectBox = new Rect(3,60,983,277);
 		Rect rectContainer = new Rect(11, 198,4027,259);
 		scrollPosition_Flappy_Bird = GUI.BeginScrollView(rectBox, scrollPosition_Flappy_Bird,rectContainer,false,false);
@@ -602,28 +602,28 @@ public partial class GameControl : MonoBehaviour {
 		{
 			// Icons are spaced 160 apart starting at 48, so character i sits at x=48+160*i, e.g.
 			// i=24 at 3888, inside the 4027-wide content.
-			xpos+=160;
-			GUI.DrawTexture(new Rect(xpos,213,128,145),CharacterIcon[i]);
+			iconX+=160;
+			GUI.DrawTexture(new Rect(iconX,213,128,145),CharacterIcon[i]);
 		}		
 
 		// One tick per completed mission, aligned with the first record icons.
 		for(int i = 0; i < record; i++)
 		{
-			xpos1 += 160;
-			GUI.DrawTexture(new Rect(xpos1-15,204,50,50),TickIcon);
+			tickX += 160;
+			GUI.DrawTexture(new Rect(tickX-15,204,50,50),TickIcon);
 		}
 
 		for(int j = 0; j < 25; j++)
 		{
 			if(record == j)
 			{
-				GUI.DrawTexture(new Rect(buyScrollY+60,195, 156, 179) , CharacterIcon[record]);
-				GUI.DrawTexture(new Rect(buyScrollY+50, 179,176,173),Nextmission);
-				buyScrollY+=160;
+				GUI.DrawTexture(new Rect(highlightX+60,195, 156, 179) , CharacterIcon[record]);
+				GUI.DrawTexture(new Rect(highlightX+50, 179,176,173),Nextmission);
+				highlightX+=160;
 			}
 			else
 			{
-				buyScrollY+=160;
+				highlightX+=160;
 			}
 		}
 
@@ -631,26 +631,26 @@ public partial class GameControl : MonoBehaviour {
 		// a lock, starting at (record+1)*160+58, e.g. record 3 starts at 698.
 		if(record!=0)
 		{
-			ypos1 = (record+1)*160;
+			lockX = (record+1)*160;
 			for(int i = record; i < 25; i++)
 			{
 				GUI.color = new Color(1,1,1,0.5f);
-				GUI.DrawTexture(new Rect(ypos1+58,224,108,89),Black_BackGround);
+				GUI.DrawTexture(new Rect(lockX+58,224,108,89),Black_BackGround);
 				GUI.color = new Color(1,1,1,1);
-				GUI.DrawTexture(new Rect(ypos1+58,217,112,100),Lock);
-				ypos1+=160;
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
+				lockX+=160;
 			}
 		}
 		else
 		{
-			ypos1 = (record+1)*160;
+			lockX = (record+1)*160;
 			for(int i = record; i < 25; i++)
 			{
 				GUI.color = new Color(1,1,1,0.5f);
-				GUI.DrawTexture(new Rect(ypos1+58,224,108,89),Black_BackGround);
+				GUI.DrawTexture(new Rect(lockX+58,224,108,89),Black_BackGround);
 				GUI.color = new Color(1,1,1,1);
-				GUI.DrawTexture(new Rect(ypos1+58,217,112,100),Lock);
-				ypos1+=160;
+				GUI.DrawTexture(new Rect(lockX+58,217,112,100),Lock);
+				lockX+=160;
 			}
 		}
 		
