@@ -105,9 +105,7 @@ public class ArrowScript : MonoBehaviour
 		void OnTriggerEnter (Collider other)
 		{
 		
-				string colutag = other.gameObject.name;
-		
-				if (colutag == "Lasers(Clone)") {
+				if (other.gameObject.name == "Lasers(Clone)") {
 			
 			
 						// Destroy takes effect at the end of the frame, so the lines below still
@@ -152,10 +150,10 @@ public class ArrowScript : MonoBehaviour
 		void OnTriggerExit (Collider other)
 		{
 			
-				string colutag = other.gameObject.name;
+				string colliderName = other.gameObject.name;
 				
 				
-				if (colutag == "Rocks(Clone)" || colutag == "Woods(Clone)" || colutag == "Rockets(Clone)" || colutag == "Irons(Clone)") {
+				if (colliderName == "Rocks(Clone)" || colliderName == "Woods(Clone)" || colliderName == "Rockets(Clone)" || colliderName == "Irons(Clone)") {
 			
 						Destroy (this.gameObject);
 						GameControl.SharedInstance.arrowObstaclesCount.Remove (this.gameObject);

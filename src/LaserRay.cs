@@ -76,9 +76,7 @@ public class LaserRay : MonoBehaviour
 
     private void OnTriggerEnter(Collider other)
     {
-        var ColliderName = other.gameObject.name;
-
-        if (ColliderName == "Player")
+        if (other.gameObject.name == "Player")
         {
             islasertriggered = true;
             if (GameControl.SharedInstance.BubbleState)

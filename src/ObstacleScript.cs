@@ -13,7 +13,6 @@ public class ObstacleScript : MonoBehaviour {
 	
 	public static int PlayerKillCount;
 	public GameObject Obstaclepuff;
-	private GameObject Wood;
 	private GameObject Rock;
 	private GameObject Iron;
 	
@@ -122,8 +121,6 @@ public class ObstacleScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Each wood drives its own child visuals.
-		Wood = gameObject;
 		// While a puff is active, each obstacle is cleared once it crosses its side's threshold (x
 		// ±2 or z 0), before this frame's move.
 		if (GameControl.SharedInstance.ispuff){
@@ -183,10 +180,10 @@ public class ObstacleScript : MonoBehaviour {
 				if(thisObjName == "Woods(Clone)")
 				{
 					// Child 0 is shown for vertical travel and child 1 for horizontal travel.
-					Wood.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
-					Wood.transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = false;
-					Wood.transform.GetChild(1).GetComponent<MeshRenderer>().enabled = true;
-					Wood.transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = true;
+					transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
+					transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = false;
+					transform.GetChild(1).GetComponent<MeshRenderer>().enabled = true;
+					transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = true;
 				}
 				
 				transform.Translate(Vector3.left*Time.deltaTime*speed);
@@ -194,20 +191,20 @@ public class ObstacleScript : MonoBehaviour {
 			case "LeftObstacle":	
 				if(thisObjName == "Woods(Clone)")
 				{
-					Wood.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
-					Wood.transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = false;
-					Wood.transform.GetChild(1).GetComponent<MeshRenderer>().enabled = true;
-					Wood.transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = true;
+					transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
+					transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = false;
+					transform.GetChild(1).GetComponent<MeshRenderer>().enabled = true;
+					transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = true;
 				}
 				transform.Translate(Vector3.right*Time.deltaTime*speed);
 				break;
 			case "UpObstacle":		
 				if(thisObjName == "Woods(Clone)")
 				{
-					Wood.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = true;
-					Wood.transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = true;
-					Wood.transform.GetChild(1).GetComponent<MeshRenderer>().enabled = false;
-					Wood.transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = false;
+					transform.GetChild(0).GetComponent<MeshRenderer>().enabled = true;
+					transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = true;
+					transform.GetChild(1).GetComponent<MeshRenderer>().enabled = false;
+					transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = false;
 				}
 				
 				transform.Translate(Vector3.back*Time.deltaTime*speed);
@@ -215,10 +212,10 @@ public class ObstacleScript : MonoBehaviour {
 			case "DownObstacle":	
 				if(thisObjName == "Woods(Clone)")
 				{
-					Wood.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = true;
-					Wood.transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = true;
-					Wood.transform.GetChild(1).GetComponent<MeshRenderer>().enabled = false;
-					Wood.transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = false;
+					transform.GetChild(0).GetComponent<MeshRenderer>().enabled = true;
+					transform.GetChild(0).GetComponent<MuscularZombieWalk>().enabled = true;
+					transform.GetChild(1).GetComponent<MeshRenderer>().enabled = false;
+					transform.GetChild(1).GetComponent<MuscularZombieWalk>().enabled = false;
 				}
 				
 				transform.Translate(Vector3.forward*Time.deltaTime*speed);
@@ -283,8 +280,7 @@ public class ObstacleScript : MonoBehaviour {
 	void OnTriggerEnter(Collider other) 
 	{
 		
-		string Target = other.gameObject.name;
-		if(Target == "Player")
+		if(other.gameObject.name == "Player")
 		{
 			// Woods, rocks and irons first pop an active bubble. Without one, the player dies with
 			// the flat death.

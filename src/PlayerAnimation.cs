@@ -49,7 +49,6 @@ public class PlayerAnimation : MonoBehaviour {
 	/// after the first set.
 	/// </summary>
 	static public List<Texture2D> Frog_Animation_List = new List<Texture2D>();
-	static public Texture2D images;
 	static public Texture2D jelly_images;
 	private float y;
 	static public Game_States Animation_State;
@@ -59,8 +58,7 @@ public class PlayerAnimation : MonoBehaviour {
 		// holds Animation(n+1), and every frame index used in Update is a slot number. Any texture
 		// that fails to load is stored as null.
 		for (int i = 1; i < 157; i++) {
-			images = Resources.Load ("Textures/Frog_Animation/Animation"+i) as Texture2D;
-			Frog_Animation_List.Add(images);
+			Frog_Animation_List.Add(Resources.Load ("Textures/Frog_Animation/Animation"+i) as Texture2D);
 		}
 	}
 	void Start () {
