@@ -25,7 +25,7 @@ public class ArrowScript : MonoBehaviour
 				
 				if (GameControl.isSoundOFF == false) {
 					
-						gameObject.GetComponent<AudioSource> ().audio.Play ();
+						gameObject.GetComponent<AudioSource> ().Play ();
 				}
 		
 			
@@ -56,13 +56,13 @@ public class ArrowScript : MonoBehaviour
 				} else if (transform.position.x == 3f) {
 						
 						// Spawns on the x sides also show the matching leaves mesh.
-						GameControl.SharedInstance.Leaves_R.gameObject.GetComponent<MeshRenderer> ().enabled = true;
+						GameControl.SharedInstance.Leaves_R.GetComponent<MeshRenderer> ().enabled = true;
 						
 						transform.Rotate (0, 0, 0);
 						
 				} else if (transform.position.x == -3f) {
 						
-						GameControl.SharedInstance.Leaves_L.gameObject.GetComponent<MeshRenderer> ().enabled = true;
+						GameControl.SharedInstance.Leaves_L.GetComponent<MeshRenderer> ().enabled = true;
 						
 						transform.Rotate (0, 180, 0);
 						

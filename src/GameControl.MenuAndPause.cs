@@ -39,7 +39,7 @@ public partial class GameControl : MonoBehaviour
 		DisplayCordSprite.y = 30;
 
         Ten = GameObject.Find("Ten");
-        Ten.gameObject.GetComponent<MeshRenderer>().enabled = false;
+        Ten.GetComponent<MeshRenderer>().enabled = false;
 		// Button positions come from btnRect, which the LeanTweens call animates. Slots 36 to 40
 		// belong to the main menu.
 		if (GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[36].x, LeanTweenManager.SharedInstance.btnRect[36].y, BTN_WIDTH, BTN_HEIGHT), string.Empty, Play_BTN))
@@ -49,15 +49,15 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
 			Player1.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
 			Player1.transform.GetChild(1).GetComponent<MeshRenderer>().enabled = false;
-			Player1.gameObject.GetComponent<MeshRenderer>().enabled = false;
-			Player1.gameObject.GetComponent<PlayerAnimation>().enabled = false;
+			Player1.GetComponent<MeshRenderer>().enabled = false;
+			Player1.GetComponent<PlayerAnimation>().enabled = false;
 
-			MaincubeUI.gameObject.GetComponent<MeshRenderer>().enabled = false;
+			MaincubeUI.GetComponent<MeshRenderer>().enabled = false;
 			Player.transform.position = Player_Initial_POS;
 
             DummyObstacleScript.isCutScene = false;
@@ -66,7 +66,7 @@ public partial class GameControl : MonoBehaviour
                 if(!isSoundOFF && gameState == Gamestates.INGAME_STATE)
                 {
                     /******Player Entering Sound*********************************/
-                    Player.transform.GetChild (0).GetComponent<AudioSource> ().audio.Play ();
+                    Player.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
                 }
                 PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Idle_State;
                 Player.transform.position = Player_Initial_POS;
@@ -120,7 +120,7 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
 			gameState = Gamestates.ACHIEVEMENT_STATE;
@@ -135,7 +135,7 @@ public partial class GameControl : MonoBehaviour
 			{
 				
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
 			gameState = Gamestates.SETTINGS_STATE;
@@ -151,10 +151,10 @@ public partial class GameControl : MonoBehaviour
 			{
 
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 
-			MaincubeUI.gameObject.GetComponent<MeshRenderer>().enabled = false;
+			MaincubeUI.GetComponent<MeshRenderer>().enabled = false;
 			
             GameObject.Find("HeartGUI").GetComponent<HeartGUIScript>().enabled = false;
             LoadAnimalPics();
@@ -202,7 +202,7 @@ public partial class GameControl : MonoBehaviour
     private void FirstMsgOFF()
     {
         isgenerate = true;
-        FirstMsg.gameObject.GetComponent<MeshRenderer>().enabled = false;
+        FirstMsg.GetComponent<MeshRenderer>().enabled = false;
         // The integer overload excludes its maximum, so this yields 1 or 2 obstacles.
         randomObstacleCount = UnityEngine.Random.Range(1, 3);
         loadXPos(randomObstacleCount);
@@ -263,9 +263,9 @@ public partial class GameControl : MonoBehaviour
         if (!isMusicOFF)
         {
             if (IsPauseButton)
-                InGameSound.GetComponent<AudioSource>().audio.mute = true;
+                InGameSound.GetComponent<AudioSource>().mute = true;
             else
-                InGameSound.GetComponent<AudioSource>().audio.mute = false;
+                InGameSound.GetComponent<AudioSource>().mute = false;
         }
         GUI.Label(new Rect(40 - 40f, 728 - 20, 180, 60), string.Empty, Score_BG_LBL);
         Fonts.drawFont(90, 720, 32, 37, string.Empty + ColliderScript.Score, "center");
@@ -279,7 +279,7 @@ public partial class GameControl : MonoBehaviour
                 if (!isSoundOFF)
                 {
                     /***************ButtonClick Sound************/
-                    ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+                    ButtonClickSound.GetComponent<AudioSource>().Play();
                 }
                 // Freezes physics, tweens and Invoke timers. Resume and Main Menu must set the
                 // scale back to 1.
@@ -302,7 +302,7 @@ public partial class GameControl : MonoBehaviour
 				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
-					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+					ButtonClickSound.GetComponent<AudioSource>().Play ();
 				}
 
                 IsPauseButton = false;
@@ -316,7 +316,7 @@ public partial class GameControl : MonoBehaviour
 				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
-					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+					ButtonClickSound.GetComponent<AudioSource>().Play ();
 				}
 				
 				gameState = Gamestates.SETTINGS_STATE;
@@ -329,7 +329,7 @@ public partial class GameControl : MonoBehaviour
 				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
-					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+					ButtonClickSound.GetComponent<AudioSource>().Play ();
 				}
 
                 windowNos = 1;
@@ -356,7 +356,6 @@ public partial class GameControl : MonoBehaviour
 		if(record>=0 && record <5 && !scrollAdd)
 		{
 			scrollPosition_Flappy_Bird.x = 0;
-			scrollPosition_Flappy_Bird.x = scrollPosition_Flappy_Bird.x;
 			scrollAdd = true;
 		}
 		if(record >= 5 && record <9 && !scrollAdd)
@@ -411,7 +410,7 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
 				
@@ -535,7 +534,7 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
             Application.Quit();
@@ -545,7 +544,7 @@ public partial class GameControl : MonoBehaviour
             if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
             // No returns to the screen the dialog was opened from.
@@ -616,7 +615,6 @@ public partial class GameControl : MonoBehaviour
 			if(record>=0 && record <5 && !scrollAdd)
 			{
 				scrollPosition_Flappy_Bird.x = 0;
-				scrollPosition_Flappy_Bird.x = scrollPosition_Flappy_Bird.x;
 				scrollAdd = true;
 			}
 			if(record >4 && record <9 && !scrollAdd)
@@ -676,7 +674,7 @@ public partial class GameControl : MonoBehaviour
 			if(!isSoundOFF)
 			{
 				/***************ButtonClick Sound************/
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			}
 			
 			Player.transform.GetChild(0).GetComponent<MeshRenderer>().enabled = false;
@@ -718,7 +716,7 @@ public partial class GameControl : MonoBehaviour
 				if(!isSoundOFF)
 				{
 					/***************ButtonClick Sound************/
-					ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+					ButtonClickSound.GetComponent<AudioSource>().Play ();
 				}
 			
 					 isredeem = false;

@@ -58,7 +58,6 @@ public partial class GameControl : MonoBehaviour {
 		if ((record >=0)&&(record <6)&&(!scrollAdd)) 
 		{
 			scrollPosition_Flappy_Bird.x=0;
-			scrollPosition_Flappy_Bird.x +=(0);
 			scrollAdd=true;
 		}
 		// Each band of six characters maps to one page of the scroll view, roughly 160 pixels per
@@ -66,25 +65,25 @@ public partial class GameControl : MonoBehaviour {
 		if ((record >5)&&(record <12)&&(!scrollAdd)) 
 		{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(970);
+				scrollPosition_Flappy_Bird.x +=970;
 				scrollAdd=true;
 		}
 		else if((record >11)&&(record <18)&&(!scrollAdd))
 		{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(1928);
+				scrollPosition_Flappy_Bird.x +=1928;
 				scrollAdd=true;
 		}
 		else if ((record >17)&&(record <21)&&(!scrollAdd)) 
 		{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(2892);
+				scrollPosition_Flappy_Bird.x +=2892;
 				scrollAdd=true;
 		}
 		else if ((record >20)&&(!scrollAdd)) 
 		{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(3044);
+				scrollPosition_Flappy_Bird.x +=3044;
 				scrollAdd=true;
 		}
 		scrollAdd1=true;
@@ -108,7 +107,7 @@ public partial class GameControl : MonoBehaviour {
 		if (GUI.Button (new Rect (730, 485, 230, 90),"", Rescue_BTN)) 
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			
 			scrollAdd=false;
 			scrollAdd1=false;
@@ -289,31 +288,30 @@ public partial class GameControl : MonoBehaviour {
 			if ((record >0)&&(record <7)&&(!scrollAdd)) 
 			{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(0);
 				scrollAdd=true;
 			}
 			if ((record >6)&&(record <13)&&(!scrollAdd)) 
 			{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(970);
+				scrollPosition_Flappy_Bird.x +=970;
 				scrollAdd=true;
 			}
 			else if((record >12)&&(record <19)&&(!scrollAdd))
 			{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(1928);
+				scrollPosition_Flappy_Bird.x +=1928;
 				scrollAdd=true;
 			}
 			else if ((record >18)&&(record <22)&&(!scrollAdd)) 
 			{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(2892);
+				scrollPosition_Flappy_Bird.x +=2892;
 				scrollAdd=true;
 			}
 			else if ((record >21)&&(!scrollAdd)) 
 			{
 				scrollPosition_Flappy_Bird.x=0;
-				scrollPosition_Flappy_Bird.x +=(3044);
+				scrollPosition_Flappy_Bird.x +=3044;
 				scrollAdd=true;
 			}
 			scrollAdd1=true;
@@ -349,7 +347,7 @@ public partial class GameControl : MonoBehaviour {
 		if (GUI.Button (new Rect (730, 485, 230, 90),"", Next_BTN)) 
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			
 			scrollAdd=false;
 			scrollAdd1=false;
@@ -557,14 +555,14 @@ public partial class GameControl : MonoBehaviour {
 			isGameOverFlurry=false;
 			
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 
 			isRetry = true;
 			counter=0;
 			ColliderScript.Score = 0;
 			
 			if(!isSoundOFF && gameState == Gamestates.INGAME_STATE)
-				Player.transform.GetChild(0).GetComponent<AudioSource>().audio.Play ();
+				Player.transform.GetChild(0).GetComponent<AudioSource>().Play ();
 
 			PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Idle_State;
 			
@@ -601,7 +599,7 @@ public partial class GameControl : MonoBehaviour {
 			Player.transform.GetChild(0).GetComponent<MeshRenderer>().enabled=true;
 			
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play ();
+				ButtonClickSound.GetComponent<AudioSource>().Play ();
 			
 			gameState = Gamestates.MAIN_MENU_STATE;
 		}
@@ -662,7 +660,7 @@ public partial class GameControl : MonoBehaviour {
 				if(newdir_x < playerPosX&&!onceLoop)
 			{
                 if(!isSoundOFF)
-					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
+					Player.transform.GetChild(1).GetComponent<AudioSource>().Play ();
 			
 				if(!BubbleState)
 					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJump_State;
@@ -674,7 +672,7 @@ public partial class GameControl : MonoBehaviour {
 			else if(newdir_x > playerPosX&&!onceLoop)
 			{
 				if(!isSoundOFF)
-					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
+					Player.transform.GetChild(1).GetComponent<AudioSource>().Play ();
 				
 				if(!BubbleState)
 					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJump_State;
@@ -687,7 +685,7 @@ public partial class GameControl : MonoBehaviour {
 			else if(newdir_z < playerPosz&&!onceLoop)
 			{
 				if(!isSoundOFF)
-					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
+					Player.transform.GetChild(1).GetComponent<AudioSource>().Play ();
 				
 				if(!BubbleState)
 					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.LeftJump_State;
@@ -699,7 +697,7 @@ public partial class GameControl : MonoBehaviour {
 			else if(newdir_z > playerPosz&&!onceLoop)
 			{
 				if(!isSoundOFF)
-					Player.transform.GetChild(1).GetComponent<AudioSource>().audio.Play ();
+					Player.transform.GetChild(1).GetComponent<AudioSource>().Play ();
 				
 				if(!BubbleState)
 					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.RightJump_State;

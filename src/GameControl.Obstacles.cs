@@ -133,7 +133,7 @@ public partial class GameControl : MonoBehaviour {
 		obstacles[4]=Resources.Load("Prefabs/Lasers") as GameObject;
 		obstacles[5]=Resources.Load("Prefabs/Bird") as GameObject;
 		obstacles[6]=Resources.Load("Prefabs/Arrow") as GameObject;
-		obstacles[7]=(Resources.Load("Prefabs/LaserRay") as GameObject);
+		obstacles[7]=Resources.Load("Prefabs/LaserRay") as GameObject;
 	}
 	
 	/// <summary>
@@ -175,9 +175,9 @@ public partial class GameControl : MonoBehaviour {
 				// The tag records which side the obstacle comes from, and other code can tell it
 				// apart by this.
 				if(randomXPos == -5f)
-					tempObstacle.gameObject.tag="LeftObstacle";
+					tempObstacle.tag="LeftObstacle";
 				else
-					tempObstacle.gameObject.tag="RightObstacle";
+					tempObstacle.tag="RightObstacle";
 			}
 			break;
 			
@@ -203,9 +203,9 @@ public partial class GameControl : MonoBehaviour {
 				xpos.Remove(randomXPos);
 				
 				if(randomZpos == 5f)
-					tempObstacle.gameObject.tag="UpObstacle";
+					tempObstacle.tag="UpObstacle";
 				else
-					tempObstacle.gameObject.tag="DownObstacle";
+					tempObstacle.tag="DownObstacle";
 			}
 			break;
 			
@@ -332,8 +332,8 @@ public partial class GameControl : MonoBehaviour {
 		playerPosX1= Player1.transform.position.x;
 		playerPosz1= Player1.transform.position.z;
 		
-		Base3.gameObject.GetComponent<MeshRenderer>().enabled=false;
-		Base4.gameObject.GetComponent<MeshRenderer>().enabled=false;
+		Base3.GetComponent<MeshRenderer>().enabled=false;
+		Base4.GetComponent<MeshRenderer>().enabled=false;
 		
 		// This is a countdown from 5 seconds since the last hop. At 1 or below, which is about 4
 		// seconds, a new target is picked and the timer restarts.
@@ -373,8 +373,8 @@ public partial class GameControl : MonoBehaviour {
 	/// This runs through Invoke 1.5 s after a wave spawns and hides both leaf meshes.
 	/// </summary>
 	void LeafOff(){
-		Leaves_L.gameObject.GetComponent<MeshRenderer>().enabled=false;
-		Leaves_R.gameObject.GetComponent<MeshRenderer>().enabled=false;
+		Leaves_L.GetComponent<MeshRenderer>().enabled=false;
+		Leaves_R.GetComponent<MeshRenderer>().enabled=false;
 	}
 	
 	

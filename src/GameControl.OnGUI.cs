@@ -56,7 +56,7 @@ public partial class GameControl : MonoBehaviour
 
 					if (!isSoundOFF)
 					{
-						ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+						ButtonClickSound.GetComponent<AudioSource>().Play();
 					}
                     isInterruptIntro = false;
                     Time.timeScale = 1;
@@ -71,7 +71,7 @@ public partial class GameControl : MonoBehaviour
             isInterruptIntro = false;
             Time.timeScale = 1;
             Player1.SetActive(true);
-            MaincubeUI.gameObject.GetComponent<MeshRenderer>().enabled = true; 
+            MaincubeUI.GetComponent<MeshRenderer>().enabled = true; 
             UIFrogJump();            
             Menu();    
 			break;
@@ -82,7 +82,7 @@ public partial class GameControl : MonoBehaviour
 
         case Gamestates.INGAME_STATE:
                         
-			Player1.gameObject.GetComponent<PlayerAnimation>().enabled = false;
+			Player1.GetComponent<PlayerAnimation>().enabled = false;
 			// The in-game heart tween is started once per game. loopOnce guards against restarting
 			// it every OnGUI call.
 			if (!loopOnce)
@@ -241,11 +241,11 @@ public partial class GameControl : MonoBehaviour
 					BubbleState = true;
 					if (!isSoundOFF)
 					{
-						Player.transform.GetChild (7).GetComponent<AudioSource>().audio.Play();
+						Player.transform.GetChild (7).GetComponent<AudioSource>().Play();
 					}
 					if (!isSoundOFF)
 					{
-						Player.transform.GetChild (0).GetComponent<AudioSource>().audio.Play();
+						Player.transform.GetChild (0).GetComponent<AudioSource>().Play();
 					}
 					PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Lick_State;
 					MushroomScript.mushroomCounter = 0;
@@ -272,11 +272,11 @@ public partial class GameControl : MonoBehaviour
                 // isSoundOFF being true mutes the button clicks.
                 if (isSoundOFF)
                 {
-                    ButtonClickSound.GetComponent<AudioSource>().audio.mute = true;
+                    ButtonClickSound.GetComponent<AudioSource>().mute = true;
                 }
                 else if (!isSoundOFF)
                 {
-                    ButtonClickSound.GetComponent<AudioSource>().audio.mute = false;
+                    ButtonClickSound.GetComponent<AudioSource>().mute = false;
                 }
                         
                 break;
@@ -372,11 +372,11 @@ public partial class GameControl : MonoBehaviour
                 {
                     if (isGameOver)
                     {
-                        InGameSound.GetComponent<AudioSource>().audio.mute = true;
+                        InGameSound.GetComponent<AudioSource>().mute = true;
                     }
                     else
                     {
-                        InGameSound.GetComponent<AudioSource>().audio.mute = false;
+                        InGameSound.GetComponent<AudioSource>().mute = false;
                     }
                 }
 

@@ -23,7 +23,7 @@ public partial class GameControl : MonoBehaviour {
 			Resources.UnloadUnusedAssets();
 			LoadAcheivementList();
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			// Clearing loopOnceScreen lets the next screen start its LeanTween intro again.
 			loopOnceScreen = false;
 			gameState = Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE;
@@ -32,7 +32,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			Resources.UnloadUnusedAssets();
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			iskilled = false;
 			GameControl.loopOnceMenu = false;	
 			achievementrecord = 0;
@@ -91,7 +91,7 @@ public partial class GameControl : MonoBehaviour {
 			else
 			{
 				if(!isSoundOFF)
-					GameOverSound.GetComponent<AudioSource>().audio.Play();
+					GameOverSound.GetComponent<AudioSource>().Play();
 				gameState = Gamestates.GAMEOVER_STATE;
 			}
 		}
@@ -119,19 +119,19 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(118,470,224,92),string.Empty,Buy_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			InAppManager.SharedInstance.purchaseProduct("buy5hearts");
 		}
 		if(GUI.Button(new Rect(398,470,224,92),string.Empty ,Buy_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			InAppManager.SharedInstance.purchaseProduct("15_hearts");
 		}
 		if(GUI.Button(new Rect(678,470,224,92),string.Empty,Buy_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			InAppManager.SharedInstance.purchaseProduct("30_hearts.");
 		}
 		// Cancel follows the same rule as Pre_Purchase: progress above zero leads to confirmation,
@@ -140,7 +140,7 @@ public partial class GameControl : MonoBehaviour {
 		{
 			flurryEventFun("Froggy Frog Buy Cancled");
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			if(record > 0)
 			{
 				gameState = Gamestates.BUY_CONFIRMATION_STATE;
@@ -148,7 +148,7 @@ public partial class GameControl : MonoBehaviour {
 			else
 			{
 				if(!isSoundOFF)
-					GameOverSound.GetComponent<AudioSource>().audio.Play();
+					GameOverSound.GetComponent<AudioSource>().Play();
 				gameState = Gamestates.GAMEOVER_STATE;
 			}
 		}
@@ -172,7 +172,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(205,475,286,121),string.Empty,BuyCancel_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			// Ignored while playit is true, so Buy cannot leave the screen while the retry
 			// animation is running.
 			if(!playit)
@@ -197,7 +197,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(519,475,286,121),string.Empty,Restart_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			waitTime = inertiaDuration_Flappy_Bird;
 			offset.x = 0f;
 			offset.y = 0f;
@@ -308,7 +308,6 @@ public partial class GameControl : MonoBehaviour {
 						if(counter10 > 0 && counter10 < 10)
 						{
 							scrollPosition_Flappy_Bird.y = 0;
-							scrollPosition_Flappy_Bird.y = scrollPosition_Flappy_Bird.y;
 						}
 						else if(counter10 > 9 && counter10 < 20)
 						{
@@ -378,7 +377,7 @@ public partial class GameControl : MonoBehaviour {
 			{
 				isMusicOFF = false;
 				InGameSound.GetComponent<AudioSource>().mute = false;
-				InGameSound.GetComponent<AudioSource>().audio.Play();
+				InGameSound.GetComponent<AudioSource>().Play();
 				PlayerPrefs.SetInt("MusicKey", 2);
 			}
 		}
@@ -492,7 +491,6 @@ public partial class GameControl : MonoBehaviour {
 			if(record >= 0 && record < 6 && !scrollAdd)
 			{
 				scrollPosition_Flappy_Bird.x = 0;
-				scrollPosition_Flappy_Bird.x = scrollPosition_Flappy_Bird.x;
 				scrollAdd = true;
 			}
 			if(record >= 6 && record < 12 && !scrollAdd)
@@ -534,7 +532,7 @@ public partial class GameControl : MonoBehaviour {
 		if(GUI.Button(new Rect(730, 485, 230, 90),string.Empty,Rescue_BTN))
 		{
 			if(!isSoundOFF)
-				ButtonClickSound.GetComponent<AudioSource>().audio.Play();
+				ButtonClickSound.GetComponent<AudioSource>().Play();
 			scrollAdd = false;
 			scrollAdd1 = false;
 			loopOnce = false;

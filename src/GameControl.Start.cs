@@ -80,7 +80,7 @@ public partial class GameControl : MonoBehaviour {
 		ScoreDigits.fontSize 		= 45;
 		ScoreDigits.normal.textColor  = Color.white;
 		ScoreDigits.fontStyle 		= FontStyle.Bold;
-		IntroStyle.font 			= (Resources.Load("Textures/FontStyle")as Font);
+		IntroStyle.font 			= Resources.Load("Textures/FontStyle")as Font;
 		IntroStyle.fontSize 		= 40;
 		IntroStyle.normal.textColor = Color.white;
 		
@@ -128,13 +128,13 @@ public partial class GameControl : MonoBehaviour {
 		WitchGUI = GameObject.Find("WitchGUI");
 		// Only the renderer is turned off, and the object stays active. It is hidden, but later
 		// Find calls can still locate it.
-		WitchGUI.gameObject.GetComponent<MeshRenderer>().enabled = false;
+		WitchGUI.GetComponent<MeshRenderer>().enabled = false;
 		
 		MushroomMsg = GameObject.Find("MushroomMsg");
-		MushroomMsg.gameObject.GetComponent<MeshRenderer>().enabled = false;
+		MushroomMsg.GetComponent<MeshRenderer>().enabled = false;
 		
 		FirstMsg = GameObject.Find("FirstMsg");
-		FirstMsg.gameObject.GetComponent<MeshRenderer>().enabled = false;
+		FirstMsg.GetComponent<MeshRenderer>().enabled = false;
 		
 		Leaves_L = GameObject.Find("Leaves_L");
 		Leaves_R = GameObject.Find("Leaves_R");
@@ -142,7 +142,7 @@ public partial class GameControl : MonoBehaviour {
 		isTapBird = true;
 	
 		if(!isMusicOFF)
-			InGameSound.GetComponent<AudioSource>().audio.Play();
+			InGameSound.GetComponent<AudioSource>().Play();
 	
 	
 		// The game opens on the splash screen state.

@@ -244,7 +244,7 @@ public void DrawIntro()
 		 	{@record = PlayerPrefs.GetInt("achievementrecord");
 				if(PlayAnimation)
 			{
-					waitTime+= (float)0.01; 
+					waitTime+= 0.01f; 
 					LoadingSpritePlay(); 	
 			}
 		 if(@record>0)
@@ -285,7 +285,7 @@ public void DrawIntro()
 				if(counter10==@record && gameState != Gamestates.GAMEOVER_STATE)
 				{
 					// The sound plays only when isSoundOFF is false.
-					if(!isSoundOFF){GameOverSound.GetComponent<AudioSource>().audio.Play();}
+					if(!isSoundOFF){GameOverSound.GetComponent<AudioSource>().Play();}
 					gameState = Gamestates.GAMEOVER_STATE;
 				}
 				
@@ -452,12 +452,12 @@ public void DrawIntro()
 
 		if (isWitchON == false)
 		{
-			WitchGUI.gameObject.GetComponent<MeshRenderer>().enabled = false;
-			WitchGUI.gameObject.GetComponent<WitchGUISprite>().enabled = false;
+			WitchGUI.GetComponent<MeshRenderer>().enabled = false;
+			WitchGUI.GetComponent<WitchGUISprite>().enabled = false;
 
 		} else {
-			WitchGUI.gameObject.GetComponent<MeshRenderer>().enabled = true;
-			WitchGUI.gameObject.GetComponent<WitchGUISprite>().enabled = true;
+			WitchGUI.GetComponent<MeshRenderer>().enabled = true;
+			WitchGUI.GetComponent<WitchGUISprite>().enabled = true;
 		}
 
 	}

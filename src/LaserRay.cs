@@ -50,7 +50,7 @@ public class LaserRay : MonoBehaviour
             islasertriggered = false;
             this.gameObject.GetComponent<BoxCollider>().enabled = false;
 
-            this.gameObject.transform.GetChild(0).GetComponent<BoxCollider>().enabled = false;
+            transform.GetChild(0).GetComponent<BoxCollider>().enabled = false;
             this.transform.GetChild(0).localScale = new Vector3(1f, 1f, 4f);
             GameControl.SharedInstance.laserlist.Remove(this.gameObject);
 
@@ -68,7 +68,7 @@ public class LaserRay : MonoBehaviour
         islasertriggered = false;
         this.gameObject.GetComponent<BoxCollider>().enabled = false;
 
-        this.gameObject.transform.GetChild(0).GetComponent<BoxCollider>().enabled = false;
+        transform.GetChild(0).GetComponent<BoxCollider>().enabled = false;
         this.transform.GetChild(0).localScale = new Vector3(1f, 1f, 4f);
         GameControl.SharedInstance.laserlist.Remove(this.gameObject);
     }//RayOff
@@ -86,7 +86,7 @@ public class LaserRay : MonoBehaviour
                 // Sound plays only when isSoundOFF is false.
                 if (!(GameControl.isSoundOFF))
                 {
-                    GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().audio.Play();
+                    GameControl.SharedInstance.Player.transform.GetChild(8).GetComponent<AudioSource>().Play();
                 }
                 
             }//bubble state
@@ -95,7 +95,7 @@ public class LaserRay : MonoBehaviour
                 PlayerAnimation.Animation_State = PlayerAnimation.Game_States.Die_State_Burn;
                 if (!(GameControl.isSoundOFF))
                 {
-                    GameControl.SharedInstance.FrogDieLaserSound.GetComponent<AudioSource>().audio.Play();
+                    GameControl.SharedInstance.FrogDieLaserSound.GetComponent<AudioSource>().Play();
                 }
                 other.gameObject.GetComponent<MeshRenderer>().enabled = false;
                 // Stops any pending Statechange on GameControl after the burn death.

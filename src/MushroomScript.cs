@@ -22,11 +22,11 @@ public class MushroomScript : MonoBehaviour {
 	void  OnTriggerEnter ( Collider other  ){
 		if(other.gameObject.name == "Player"&& !LaserRay.islasertriggered){
 			if(GameControl.isSoundOFF == false)
-				GetComponent<AudioSource>().audio.Play();
+				GetComponent<AudioSource>().Play();
 			mushroomCounter++;
 			// Undoes the spawn offset so x and z exactly equal the stored spot; y is never
 			// compared.
-			position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y - 0.02f, gameObject.transform.position.z - 0.2f);
+			position = new Vector3(transform.position.x, transform.position.y - 0.02f, transform.position.z - 0.2f);
 			for (int i = 0; i < GameControl.SharedInstance.usedPOSList.Count; i++)
 			{
 				if(position.x == GameControl.SharedInstance.usedPOSList[i].x){

@@ -125,7 +125,7 @@ public class ObstacleScript : MonoBehaviour {
 		// ±2 or z 0), before this frame's move.
 		if (GameControl.SharedInstance.ispuff){
 			if (thisObjTag == "RightObstacle") {
-				if (gameObject.transform.position.x <= 2.0f){
+				if (transform.position.x <= 2.0f){
 					Instantiate (Obstaclepuff,new Vector3(transform.position.x , .25f,transform.position.z),Quaternion.Euler (0,180,0));
 					
 					Destroy (gameObject);
@@ -133,7 +133,7 @@ public class ObstacleScript : MonoBehaviour {
 				}
 			}
 			if (thisObjTag == "LeftObstacle") {
-				if (gameObject.transform.position.x >= -2.0f){
+				if (transform.position.x >= -2.0f){
 					Instantiate (Obstaclepuff,new Vector3(transform.position.x , .25f,transform.position.z),Quaternion.Euler (0,180,0));
 					
 					Destroy (gameObject);
@@ -141,7 +141,7 @@ public class ObstacleScript : MonoBehaviour {
 				}
 			}
 			if (thisObjTag == "UpObstacle") {
-				if (gameObject.transform.position.z <= 0.0f){
+				if (transform.position.z <= 0.0f){
 					Instantiate (Obstaclepuff,new Vector3(transform.position.x , .25f,transform.position.z),Quaternion.Euler (0,180,0));
 					
 					Destroy (gameObject);
@@ -149,7 +149,7 @@ public class ObstacleScript : MonoBehaviour {
 				}
 			}
 			if (thisObjTag == "DownObstacle") {
-				if (gameObject.transform.position.z >= 0.0f){
+				if (transform.position.z >= 0.0f){
 					Instantiate (Obstaclepuff,new Vector3(transform.position.x , .25f,transform.position.z),Quaternion.Euler (0,180,0));
 					
 					Destroy (gameObject);

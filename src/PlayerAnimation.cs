@@ -585,7 +585,7 @@ public class PlayerAnimation : MonoBehaviour {
 				GameControl.gameState =GameControl.Gamestates.PRE_PURCHASE_STATE;
 			}else{
 				if(!GameControl.isSoundOFF){
-					GameControl.SharedInstance.GameOverSound.GetComponent<AudioSource>().audio.Play();
+					GameControl.SharedInstance.GameOverSound.GetComponent<AudioSource>().Play();
 				}
 				GameControl.gameState =GameControl.Gamestates.GAMEOVER_STATE;
 			}
