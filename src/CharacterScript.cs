@@ -12,7 +12,7 @@ public class CharacterScript : MonoBehaviour {
 	public static List<GameObject> raycastobj = new List<GameObject>();
 	public static string nameOfObject;
 	public static Vector3 CharacterPosition;
-	public static bool trggrExit1;
+	public static bool triggerExited;
 	static List<GameObject> friends = new List<GameObject>();
 
 	void Start()
@@ -60,6 +60,6 @@ public class CharacterScript : MonoBehaviour {
 	void OnTriggerExit(Collider other)
 	{
 		if(other.gameObject.name == "Player" && raycastobj.Contains(gameObject))
-			trggrExit1 = true;
+			triggerExited = true;
 	}
 }

@@ -205,28 +205,28 @@ public partial class GameControl : MonoBehaviour {
 				}
 
 				// Moves the reveal sprite to the next portrait once for each time the animation
-				// reaches frame 19. onlyOnce10 makes the advance happen on the first pass that
+				// reaches frame 19. revealStepped makes the advance happen on the first pass that
 				// sees frame 19. It resets only after index leaves 19, so repeated passes on that
 				// frame do not skip cells.
-				if (counter10 < 25) {
+				if (revealedCount < 25) {
 					if (index == 19) {
-						if (!onlyOnce10) {
-							counter10++;
-							if (counter10 < 25) {
+						if (!revealStepped) {
+							revealedCount++;
+							if (revealedCount < 25) {
 								// The sprite steps 143px to the right, and on every fifth cell it
 								// moves down 130px and returns to x=142. The step is skipped at
-								// counter10 == 25 so the rectangle stays on the last cell.
+								// revealedCount == 25 so the rectangle stays on the last cell.
 								DisplayCordSprite = new Rect (DisplayCordSprite.x + 143, DisplayCordSprite.y, 170, 170);
 							}
 							
-							if (counter10 % 5 == 0) {
+							if (revealedCount % 5 == 0) {
 								DisplayCordSprite.y+=130;
 								DisplayCordSprite.x=142; 
 							}
 						}
-						onlyOnce10 = true;
+						revealStepped = true;
 					} else {
-						onlyOnce10 = false;
+						revealStepped = false;
 					}
 				}
 
@@ -243,12 +243,12 @@ public partial class GameControl : MonoBehaviour {
 				// sprite-sheet frame visible.
 				GUI.BeginGroup (DisplayCordSprite);
 
-				// The check keeps EmptyTexture[counter10] within the 25-entry array.
-				if (counter10 < 25) {
+				// The check keeps EmptyTexture[revealedCount] within the 25-entry array.
+				if (revealedCount < 25) {
 					// The assignment clears the portrait slot for the current cell, so the grid
 					// shows it empty from the next pass on. The restored pictures come from
 					// LoadAnimalPics on replay.
-					GUI.DrawTexture (new Rect (0, 0, 140, 140), EmptyTexture[counter10] = null);
+					GUI.DrawTexture (new Rect (0, 0, 140, 140), EmptyTexture[revealedCount] = null);
 					//Draw animation in the gap
 					GUI.DrawTexture (new Rect (offset.x, offset.y, width, height), spriteTexture);
 				}
@@ -402,7 +402,7 @@ public partial class GameControl : MonoBehaviour {
 				GUI.Label(new Rect(LeanTweenManager.SharedInstance.btnRect[33].x, LeanTweenManager.SharedInstance.btnRect[33].y,1024,249),"",HeartTxt_LBL);
 				
 				// Replay restores everything the run changed before going back to screen 1: the
-				// portrait textures, sprite timing and offset, the reveal rectangle and counter10,
+				// portrait textures, sprite timing and offset, the reveal rectangle and revealedCount,
 				// and the scene objects. Any missed item would carry over into the second run.
 				if(GUI.Button(new Rect(LeanTweenManager.SharedInstance.btnRect[30].x,LeanTweenManager.SharedInstance.btnRect[30].y,224,92),"",Reply_BTN)) {
 					Resources.UnloadUnusedAssets();
@@ -414,7 +414,7 @@ public partial class GameControl : MonoBehaviour {
 					waitTime=inertiaDuration_Flappy_Bird;offset.x=0;offset.y=0;
 					// Replay restarts the reveal from (142,30); each new row also starts at x=142.
 					DisplayCordSprite.x=142;DisplayCordSprite.y=30;
-					counter10=0;
+					revealedCount=0;
 					LeanTweenManager.DummyPlayer.SetActive(true);
 					LeanTweenManager.idleObj.SetActive(false);
 					GameObject.Find("HeartGUI").GetComponent<HeartGUIScript>().enabled = false;

@@ -20,7 +20,7 @@ public partial class GameControl : MonoBehaviour {
 			Rocket_Speed += 0.2f;
 		}
 		LevelCounter = Target / 50;
-		noOfObtstcles = Mathf.Min(1 + LevelCounter / 5, 3);
+		noOfObstacles = Mathf.Min(1 + LevelCounter / 5, 3);
 		powerup();
 		if(!IsButterfly)
 		{

@@ -170,9 +170,9 @@ public partial class GameControl : MonoBehaviour
             DisplayCordSprite.y = 30;
 
 			// Cancels every running LeanTween, including the menu tween, before the intro starts.
-			// counter10 and the loop flags are cleared so the intro runs from its first step.
+			// revealedCount and the loop flags are cleared so the intro runs from its first step.
 			LeanTween.reset();
-			counter10 = 0;
+			revealedCount = 0;
 			LeanTweenManager.DummyPlayer.SetActive(true);
 			LeanTweenManager.idleObj.SetActive(false);
 			GameObject.Find("HeartGUI").GetComponent<HeartGUIScript>().enabled = false;

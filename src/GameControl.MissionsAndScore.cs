@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class GameControl : MonoBehaviour {
 		
-	private void Next_charachieve()
+	private void Next_Character_Achievement()
 	{
 			
 		record=PlayerPrefs.GetInt("achievementrecord");
@@ -714,7 +714,7 @@ public partial class GameControl : MonoBehaviour {
 	void Level_Reset()
 	{
 		playit=false;
-		CharacterScript.trggrExit1=false;
+		CharacterScript.triggerExited=false;
 		Player.GetComponent<BoxCollider>().enabled = true;
 		CharacterScript.raycastobj.Clear();
 		LoadAcheivementList();	
@@ -723,7 +723,7 @@ public partial class GameControl : MonoBehaviour {
 		Player.transform.position = new Vector3(0,0,0);
 		ColliderScript.Score = 0;
 		obstacleType = 0;
-		noOfObtstcles = 1;
+		noOfObstacles = 1;
 		Target = 50;
 		
 		Wood_Speed = 3.0f;
@@ -731,7 +731,7 @@ public partial class GameControl : MonoBehaviour {
 		Rock_Speed = 3.2f;
 		Rocket_Speed = 4.0f;
 		counter = 0;
-		counter10 = 0;
+		revealedCount = 0;
 		
 		newdir_x=0;
 		newdir_y=0;

@@ -318,7 +318,7 @@ public partial class GameControl : MonoBehaviour {
 			// The lanes are refreshed even outside play, but obstacles spawn only while in game
 			// and while the player is alive.
 			if(gameState==Gamestates.INGAME_STATE  && iskilled==false){
-				generateObstacles(noOfObtstcles);
+				generateObstacles(noOfObstacles);
 				
 			}
 			

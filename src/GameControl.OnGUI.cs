@@ -348,7 +348,7 @@ public partial class GameControl : MonoBehaviour
             break;
 
         case Gamestates.NEXT_CHARACTER_ACHIEVEMENT_STATE:
-            Next_charachieve();
+            Next_Character_Achievement();
             break;
 
         case Gamestates.WIN_SCREEN_STATE:

@@ -290,31 +290,31 @@ public partial class GameControl : MonoBehaviour {
 		GUI.BeginGroup(DisplayCordSprite1);
 				if(playit)
 				{
-					// The test is <=, so when counter10 equals record the write below indexes
+					// The test is <=, so when revealedCount equals record the write below indexes
 					// EmptyTexture[record].
-					if(counter10 <= record)
+					if(revealedCount <= record)
 					{
 						// The assignment inside the call clears the slot in EmptyTexture, then
 						// draws with that null.
-						GUI.DrawTexture(new Rect(0,0,140,140),EmptyTexture[counter10] = null);
+						GUI.DrawTexture(new Rect(0,0,140,140),EmptyTexture[revealedCount] = null);
 						GUI.DrawTexture(new Rect(offset.x, offset.y, width1, height1), spriteTexture);
 					}
 					// scrollAdd1 is cleared at the top of each call, so this jump is reapplied
 					// every pass and overrides user dragging in the bands below.
 					if(!scrollAdd1)
 					{
-						// Bands of counter10 pick a fixed scroll: 1–9 top, 10–19 down 350, 20–24
+						// Bands of revealedCount pick a fixed scroll: 1–9 top, 10–19 down 350, 20–24
 						// down 524; 0 and 25+ leave the scroll unchanged.
-						if(counter10 > 0 && counter10 < 10)
+						if(revealedCount > 0 && revealedCount < 10)
 						{
 							scrollPosition_Flappy_Bird.y = 0;
 						}
-						else if(counter10 > 9 && counter10 < 20)
+						else if(revealedCount > 9 && revealedCount < 20)
 						{
 							scrollPosition_Flappy_Bird.y = 0;
 							scrollPosition_Flappy_Bird.y += 350;
 						}
-						else if(counter10 > 19 && counter10 < 25)
+						else if(revealedCount > 19 && revealedCount < 25)
 						{
 							scrollPosition_Flappy_Bird.y = 0;
 							scrollPosition_Flappy_Bird.y += 524;

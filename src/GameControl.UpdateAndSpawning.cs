@@ -230,51 +230,51 @@ public void DrawIntro()
 		{
 				// The record is read every frame, and achievedanimal1 only ever grows to the
 				// highest record seen.
-				@record = PlayerPrefs.GetInt("achievementrecord");	
+				record = PlayerPrefs.GetInt("achievementrecord");	
 				achievedanimal = PlayerPrefs.GetInt("achievedanimal1");
 		}
-			if(@record>achievedanimal)
+			if(record>achievedanimal)
 				{					
-					PlayerPrefs.SetInt("achievedanimal1",@record);
+					PlayerPrefs.SetInt("achievedanimal1",record);
 				
 				}
 		 
 		if(playit)
 		{
-		 	{@record = PlayerPrefs.GetInt("achievementrecord");
+		 	{record = PlayerPrefs.GetInt("achievementrecord");
 				if(PlayAnimation)
 			{
 					waitTime+= 0.01f; 
 					LoadingSpritePlay(); 	
 			}
-		 if(@record>0)
+		 if(record>0)
                 {
-					if(counter10<=@record)
+					if(revealedCount<=record)
 					{
-						// Index 19 appears to be the last loading-sprite frame. onlyOnce10 lets
+						// Index 19 appears to be the last loading-sprite frame. revealStepped lets
 						// the count advance once per visit to that frame rather than once per
 						// Update.
 						if(index==19)
 						{
 							
-							if(!onlyOnce10)
-							{	counter10++;
-								if(counter10<=@record){
+							if(!revealStepped)
+							{	revealedCount++;
+								if(revealedCount<=record){
 								DisplayCordSprite1 = new Rect(DisplayCordSprite1.x+150f,DisplayCordSprite1.y,150f,160f);
 								}			
 							  // After every fifth step, the sprite rectangle moves to a new row.
 							  // Example: with 150 px steps from x 74, the fifth step resets x to
 							  // 74 and adds 158 to y.
-							  if(counter10%5==0)
+							  if(revealedCount%5==0)
 							  {
 								DisplayCordSprite1.y += 158f;
 								DisplayCordSprite1.x = 74f;
 							  }
-							}	onlyOnce10 = true;
+							}	revealStepped = true;
 						}
 						else
 						{
-							onlyOnce10=false;
+							revealStepped=false;
 						} 
 						
 					}
@@ -282,7 +282,7 @@ public void DrawIntro()
 			
 				// When the count reaches the stored record, the game over sound plays once,
 				// because the state check stops it from matching again.
-				if(counter10==@record && gameState != Gamestates.GAMEOVER_STATE)
+				if(revealedCount==record && gameState != Gamestates.GAMEOVER_STATE)
 				{
 					// The sound plays only when isSoundOFF is false.
 					if(!isSoundOFF){GameOverSound.GetComponent<AudioSource>().Play();}

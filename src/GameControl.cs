@@ -19,7 +19,7 @@ public partial class GameControl : MonoBehaviour
 	/// instance.
 	/// </summary>
 	public static float Wood_Speed = 3f,Rock_Speed = 3.5f,Iron_Speed = 4f,Rocket_Speed = 4.5f;
-	public static int no = 1,noOfObtstcles = 1,LevelCounter = 1,windowNos = 1;
+	public static int no = 1,noOfObstacles = 1,LevelCounter = 1,windowNos = 1;
 	public static float tempTime1 = 5f;
 	public static bool PlayAnimation = true;
 	public string Achievementname;
@@ -182,8 +182,8 @@ public partial class GameControl : MonoBehaviour
 	
 	static float waitTime;
 	private static GameControl _instance;
-	public static int counter10;
-	bool onlyOnce10;
+	public static int revealedCount;
+	bool revealStepped;
 
 	
 	public static Gamestates gameState;

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// On the frog ("Player"), enabled only for the first-time tutorial. The fourth tile the frog
 /// lands on sets jump4, which brings the rabbit. The first landing after the frog has left the
-/// revealed rabbit (trggrExit1) ends the "Tap Here" steps (isDrawIntro).
+/// revealed rabbit (triggerExited) ends the "Tap Here" steps (isDrawIntro).
 /// </summary>
 public class IntroPlayerScript : MonoBehaviour {
 	int hops;
@@ -15,7 +15,7 @@ public class IntroPlayerScript : MonoBehaviour {
 			hops++;
 			if(hops == 4)
 				IntroObstacleScript.jump4 = true;
-			if(CharacterScript.trggrExit1)
+			if(CharacterScript.triggerExited)
 				GameControl.SharedInstance.isDrawIntro = true;
 		}
 	}
