@@ -235,7 +235,7 @@ public partial class GameControl : MonoBehaviour {
 				// Scales from the 1024x768 design space to the real screen. The matrix is set
 				// here, after the grid has already been drawn, so it also applies to everything
 				// drawn later in this and following passes.
-				GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity,
+				GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity,
 				                            new Vector3 ((float)Screen.width / 1024, (float)Screen.height / 768, 1));
 				
 				// Drawing inside the group makes the sprite offsets relative to DisplayCordSprite.
@@ -306,7 +306,7 @@ public partial class GameControl : MonoBehaviour {
 		case 10:
 			// Irons2 is instantiated once per entry, guarded by loopOnce. Re-entering screen 10
 			// creates another copy.
-			if(!loopOnce) { LeanTweenManager.SharedInstance.LeanTweens ("NINETHSCENE");  	Instantiate ( Irons2 ,  new Vector3 ( 1.1f , 0.5f , 3.0f ) ,  Quaternion.Euler ( 0.0f , 0.0f , 0.0f));loopOnce=true;}
+			if(!loopOnce) { LeanTweenManager.SharedInstance.LeanTweens ("NINETHSCENE");  	Instantiate ( Irons2 ,  new Vector3 ( 1.1f , 0.5f , 3.0f ) ,  Quaternion.identity);loopOnce=true;}
 			if(!firstPlay) {
 				GUI.Label(new Rect(LeanTweenManager.SharedInstance.btnRect[13].x, LeanTweenManager.SharedInstance.btnRect[13].y,864,128),"",FeedThemToUnlock_LBL);
 			}

@@ -582,7 +582,7 @@ public partial class GameControl : MonoBehaviour {
 			
 			// Reset again after Level_Reset, while the ingame state is already replaced by the
 			// mission state.
-			Player.transform.position = new Vector3(0,0,0);
+			Player.transform.position = Vector3.zero;
 		}
 		
 		if (GUI.Button (new Rect (530, 507, 232, 118), "", MainMenu_BTN)) 
@@ -720,7 +720,7 @@ public partial class GameControl : MonoBehaviour {
 		LoadAcheivementList();	
 		isbubblepermit=false;
 		onlyOnce3=false;
-		Player.transform.position = new Vector3(0,0,0);
+		Player.transform.position = Vector3.zero;
 		ColliderScript.Score = 0;
 		obstacleType = 0;
 		noOfObstacles = 1;

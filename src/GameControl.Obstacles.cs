@@ -161,12 +161,12 @@ public partial class GameControl : MonoBehaviour {
 					arrowXpos=3f;
 				
 				// The warning arrow sits at x = ±3, inside the obstacle at ±5, on the same lane.
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.identity) as GameObject);
 				arrowtempobstacle=arrowObstaclesCount[q];
 				Invoke("LeafOff",1.5f);
 				// The small z offset of 0.08 moves the obstacle slightly off the arrow's lane
 				// line.
-				tempObstaclesCount.Add(Instantiate(obstacles[obstacleType],new Vector3(randomXPos, 0.3f,randomZpos+0.08f),Quaternion.Euler(0f,0f,0f))as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[obstacleType],new Vector3(randomXPos, 0.3f,randomZpos+0.08f),Quaternion.identity)as GameObject);
 				tempObstacle =tempObstaclesCount[q];
 				correspondingZPos.Remove(randomZpos);
 				
@@ -195,10 +195,10 @@ public partial class GameControl : MonoBehaviour {
 				else
 					arrowZpos=2.3f;
 				
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.identity) as GameObject);
 				arrowtempobstacle=arrowObstaclesCount[q];
 				
-				tempObstaclesCount.Add(Instantiate(obstacles[obstacleType],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.Euler(0f,0f,0f))as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[obstacleType],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.identity)as GameObject);
 				tempObstacle =tempObstaclesCount[q];
 				xpos.Remove(randomXPos);
 				
@@ -222,11 +222,11 @@ public partial class GameControl : MonoBehaviour {
 				else
 					arrowXpos=3f;
 				
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.identity) as GameObject);
 				// The first emitter sits on the chosen side. The block below flips to the other
 				// side, so each laser lane has emitters at both ends, with a ray between them at x
 				// = 0.
-				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos, 0.3f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos, 0.3f,randomZpos),Quaternion.identity) as GameObject);
 				
 				
 				if(randomXPos==5f){
@@ -238,14 +238,14 @@ public partial class GameControl : MonoBehaviour {
 					arrowXpos=3f;
 				}
 				
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(arrowXpos, 0.1f,randomZpos),Quaternion.identity) as GameObject);
 				arrowtempobstacle=arrowObstaclesCount[q];
 				Invoke("LeafOff",1.5f);
 				
 				// The ray is centred at x = 0, between the two emitters.
-				laserlist.Add(Instantiate(obstacles[7],new Vector3(0f,0.3f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				laserlist.Add(Instantiate(obstacles[7],new Vector3(0f,0.3f,randomZpos),Quaternion.identity) as GameObject);
 				lasertempobstacle=laserlist[q];
-				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos, 0.3f,randomZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos, 0.3f,randomZpos),Quaternion.identity) as GameObject);
 				tempObstacle =tempObstaclesCount[q];
 				correspondingZPos.Remove(randomZpos);
 				
@@ -264,8 +264,8 @@ public partial class GameControl : MonoBehaviour {
 				else
 					arrowZpos=2.3f;
 				
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
-				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.Euler(0f,0f,0f))as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.identity) as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.identity)as GameObject);
 				
 				
 				// The flip puts the second emitter on the opposite edge of the same x column.
@@ -278,7 +278,7 @@ public partial class GameControl : MonoBehaviour {
 					arrowZpos=2.3f;
 				}
 				
-				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.Euler(0f,0f,0f)) as GameObject);
+				arrowObstaclesCount.Add(Instantiate(obstacles[6],new Vector3(randomXPos, 0.1f,arrowZpos),Quaternion.identity) as GameObject);
 				arrowtempobstacle=arrowObstaclesCount[q];
 				
 				
@@ -286,7 +286,7 @@ public partial class GameControl : MonoBehaviour {
 				// The 90-degree yaw turns the ray to run along z, across this column.
 				laserlist.Add(Instantiate(obstacles[7],new Vector3(randomXPos, 0.3f,0f),Quaternion.Euler(0f,90f,0f))as GameObject);
 				lasertempobstacle=laserlist[q];
-				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.Euler(0f,0f,0f))as GameObject);
+				tempObstaclesCount.Add(Instantiate(obstacles[4],new Vector3(randomXPos,0.3f,randomZpos),Quaternion.identity)as GameObject);
 				tempObstacle =tempObstaclesCount[q];
 				xpos.Remove(randomXPos);
 			}

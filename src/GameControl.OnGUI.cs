@@ -8,7 +8,7 @@ public partial class GameControl : MonoBehaviour
 	{
 		// Every rectangle below is laid out on a fixed 1024x768 canvas, and this matrix stretches
 		// it to the real screen. For example, on a 2048x1536 display every coordinate is doubled.
-		GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), 
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, 
 		                            Quaternion.identity,
 		                            new Vector3(Screen.width/1024.0f,Screen.height/768.0f, 1.0f)); 
 

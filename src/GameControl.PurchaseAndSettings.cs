@@ -34,7 +34,7 @@ public partial class GameControl : MonoBehaviour {
 			if(!isSoundOFF)
 				ButtonClickSound.GetComponent<AudioSource>().Play();
 			iskilled = false;
-			GameControl.loopOnceMenu = false;	
+			loopOnceMenu = false;	
 			achievementrecord = 0;
 			gameState = Gamestates.MAIN_MENU_STATE;
 		}
@@ -286,7 +286,7 @@ public partial class GameControl : MonoBehaviour {
 
 		// Scales later GUI from a 960x640 layout to the real screen; this matrix stays set after
 		// the method returns.
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (Screen.width / 960.0f, Screen.height / 640.0f, 1.0f));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.width / 960.0f, Screen.height / 640.0f, 1.0f));
 		GUI.BeginGroup(DisplayCordSprite1);
 				if(playit)
 				{
@@ -392,7 +392,7 @@ public partial class GameControl : MonoBehaviour {
 			}
 			else
 			{
-				GameControl.loopOnceMenu = false;	
+				loopOnceMenu = false;	
 				gameState = Gamestates.MAIN_MENU_STATE;
 			}
 		}
@@ -436,7 +436,7 @@ public partial class GameControl : MonoBehaviour {
 		//back to main menu
 		if(GUI.Button(new Rect(BTN_POSX-250,BTN_POSY+495,100,80),string.Empty,Back_BTN))
 		{
-			GameControl.loopOnceMenu = false;
+			loopOnceMenu = false;
 			Resources.UnloadUnusedAssets();
 			gameState = Gamestates.MAIN_MENU_STATE;
 		}
@@ -543,7 +543,7 @@ public partial class GameControl : MonoBehaviour {
 			// not been played, so it runs before the game.
 			if(PlayerPrefs.GetInt("ForceIntroValue1") == 0)
 			{
-				Instantiate(WoodIntro, new Vector3 (5,0.3f,0),Quaternion.Euler(0,0,0));
+				Instantiate(WoodIntro, new Vector3 (5,0.3f,0),Quaternion.identity);
 				Player.GetComponent<IntroPlayerScript>().enabled = true;
 				gameState = Gamestates.FORCE_INTRO_STATE;
 			}else{

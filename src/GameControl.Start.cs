@@ -146,7 +146,7 @@ public partial class GameControl : MonoBehaviour {
 	
 	
 		// The game opens on the splash screen state.
-		gameState = GameControl.Gamestates.SPLASH_SCREEN_STATE;
+		gameState = Gamestates.SPLASH_SCREEN_STATE;
 	
 		
 		

@@ -734,7 +734,7 @@ public void DrawIntro()
 							if((int)RubyPOS.z!=(int)Player.transform.position.z)
 							{
 									
-								Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.Euler (0, 0, 0));
+								Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.identity);
 			
 							}
 							else{
@@ -755,7 +755,7 @@ public void DrawIntro()
 											if(RubyPOS.z!=Player.transform.position.z)
 											{
 													
-														Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.Euler (0, 0, 0));
+														Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.identity);
 											}
 											else{isRuby = false;}
 								}
@@ -782,7 +782,7 @@ public void DrawIntro()
 											if(RubyPOS.z!=Player.transform.position.z)
 											{
 													
-														Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.Euler (0, 0, 0));
+														Instantiate(Ruby, new Vector3(RubyPOS.x, RubyPOS.y+0.02f, RubyPOS.z), Quaternion.identity);
 											}
 											else{isRuby = false;}
 								}
